@@ -1,6 +1,6 @@
 using System.Runtime.InteropServices;
 
-namespace App.Text;
+namespace Strings;
 
 /// <summary>
 /// The layout attribute affects only how instances are laid out. Every member is static and no
@@ -45,7 +45,7 @@ internal class StringTable
 	/// A zero-byte slice decodes to a zero-length string, which is non-null. It is cached like any
 	/// other entry, so later calls return it from the slot instead of decoding again.
 	/// </summary>
-	public static string StringEntry0()
+	public static string GetString0()
 	{
 		// An offset of 0 with a count of 0 is in range for any array, including an empty one. This
 		// entry can never throw from GetString.
@@ -57,3078 +57,3078 @@ internal class StringTable
 	/// offset plus the previous count. Here 0 + 0 = 0 for entry 1, and 0 + 13 = 13 for entry 2.
 	/// Inserting or resizing a slice shifts every offset after it.
 	/// </summary>
-	public static string StringEntry1()
+	public static string GetString1()
 	{
 		// The ?? operator reads the slot once. Only when that read sees null does it call Decode,
 		// which fills the slot for the next call.
 		return CachedStrings[1] ?? Decode(1, 0, 13);
 	}
 
-	public static string StringEntry2()
+	public static string GetString2()
 	{
 		// The packing rule gives a worked check here: entry 1 covers bytes 0..12, so entry 2
 		// starts at 13 and covers 13..23, and entry 3 starts at 24.
 		return CachedStrings[2] ?? Decode(2, 13, 11);
 	}
 
-	public static string StringEntry3()
+	public static string GetString3()
 	{
 		return CachedStrings[3] ?? Decode(3, 24, 2);
 	}
 
-	public static string StringEntry4()
+	public static string GetString4()
 	{
 		return CachedStrings[4] ?? Decode(4, 26, 2);
 	}
 
-	public static string StringEntry5()
+	public static string GetString5()
 	{
 		// A count of 1 covers exactly one byte, so this entry can only be a single-byte UTF-8
 		// character. A lone byte of 0x80 or above would decode to U+FFFD.
 		return CachedStrings[5] ?? Decode(5, 28, 1);
 	}
 
-	public static string StringEntry6()
+	public static string GetString6()
 	{
 		return CachedStrings[6] ?? Decode(6, 29, 2);
 	}
 
-	public static string StringEntry7()
+	public static string GetString7()
 	{
 		return CachedStrings[7] ?? Decode(7, 31, 4);
 	}
 
-	public static string StringEntry8()
+	public static string GetString8()
 	{
 		return CachedStrings[8] ?? Decode(8, 35, 4);
 	}
 
-	public static string StringEntry9()
+	public static string GetString9()
 	{
 		return CachedStrings[9] ?? Decode(9, 39, 31);
 	}
 
-	public static string StringEntry10()
+	public static string GetString10()
 	{
 		return CachedStrings[10] ?? Decode(10, 70, 7);
 	}
 
-	public static string StringEntry11()
+	public static string GetString11()
 	{
 		return CachedStrings[11] ?? Decode(11, 77, 7);
 	}
 
-	public static string StringEntry12()
+	public static string GetString12()
 	{
 		return CachedStrings[12] ?? Decode(12, 84, 10);
 	}
 
-	public static string StringEntry13()
+	public static string GetString13()
 	{
 		return CachedStrings[13] ?? Decode(13, 94, 7);
 	}
 
-	public static string StringEntry14()
+	public static string GetString14()
 	{
 		return CachedStrings[14] ?? Decode(14, 101, 3);
 	}
 
-	public static string StringEntry15()
+	public static string GetString15()
 	{
 		return CachedStrings[15] ?? Decode(15, 104, 3);
 	}
 
-	public static string StringEntry16()
+	public static string GetString16()
 	{
 		return CachedStrings[16] ?? Decode(16, 107, 4);
 	}
 
-	public static string StringEntry17()
+	public static string GetString17()
 	{
 		return CachedStrings[17] ?? Decode(17, 111, 6);
 	}
 
-	public static string StringEntry18()
+	public static string GetString18()
 	{
 		return CachedStrings[18] ?? Decode(18, 117, 10);
 	}
 
-	public static string StringEntry19()
+	public static string GetString19()
 	{
 		return CachedStrings[19] ?? Decode(19, 127, 13);
 	}
 
-	public static string StringEntry20()
+	public static string GetString20()
 	{
 		return CachedStrings[20] ?? Decode(20, 140, 2);
 	}
 
-	public static string StringEntry21()
+	public static string GetString21()
 	{
 		return CachedStrings[21] ?? Decode(21, 142, 9);
 	}
 
-	public static string StringEntry22()
+	public static string GetString22()
 	{
 		return CachedStrings[22] ?? Decode(22, 151, 11);
 	}
 
-	public static string StringEntry23()
+	public static string GetString23()
 	{
 		return CachedStrings[23] ?? Decode(23, 162, 11);
 	}
 
-	public static string StringEntry24()
+	public static string GetString24()
 	{
 		return CachedStrings[24] ?? Decode(24, 173, 6);
 	}
 
-	public static string StringEntry25()
+	public static string GetString25()
 	{
 		// The same pattern holds throughout the table: entry 24 ends at 173 + 6 = 179, which is
 		// where entry 25 begins.
 		return CachedStrings[25] ?? Decode(25, 179, 5);
 	}
 
-	public static string StringEntry26()
+	public static string GetString26()
 	{
 		return CachedStrings[26] ?? Decode(26, 184, 6);
 	}
 
-	public static string StringEntry27()
+	public static string GetString27()
 	{
 		return CachedStrings[27] ?? Decode(27, 190, 4);
 	}
 
-	public static string StringEntry28()
+	public static string GetString28()
 	{
 		return CachedStrings[28] ?? Decode(28, 194, 4);
 	}
 
-	public static string StringEntry29()
+	public static string GetString29()
 	{
 		return CachedStrings[29] ?? Decode(29, 198, 6);
 	}
 
-	public static string StringEntry30()
+	public static string GetString30()
 	{
 		return CachedStrings[30] ?? Decode(30, 204, 11);
 	}
 
-	public static string StringEntry31()
+	public static string GetString31()
 	{
 		return CachedStrings[31] ?? Decode(31, 215, 5);
 	}
 
-	public static string StringEntry32()
+	public static string GetString32()
 	{
 		return CachedStrings[32] ?? Decode(32, 220, 7);
 	}
 
-	public static string StringEntry33()
+	public static string GetString33()
 	{
 		return CachedStrings[33] ?? Decode(33, 227, 12);
 	}
 
-	public static string StringEntry34()
+	public static string GetString34()
 	{
 		return CachedStrings[34] ?? Decode(34, 239, 12);
 	}
 
-	public static string StringEntry35()
+	public static string GetString35()
 	{
 		return CachedStrings[35] ?? Decode(35, 251, 12);
 	}
 
-	public static string StringEntry36()
+	public static string GetString36()
 	{
 		return CachedStrings[36] ?? Decode(36, 263, 1);
 	}
 
-	public static string StringEntry37()
+	public static string GetString37()
 	{
 		return CachedStrings[37] ?? Decode(37, 264, 27);
 	}
 
-	public static string StringEntry38()
+	public static string GetString38()
 	{
 		return CachedStrings[38] ?? Decode(38, 291, 14);
 	}
 
-	public static string StringEntry39()
+	public static string GetString39()
 	{
 		return CachedStrings[39] ?? Decode(39, 305, 2);
 	}
 
-	public static string StringEntry40()
+	public static string GetString40()
 	{
 		return CachedStrings[40] ?? Decode(40, 307, 15);
 	}
 
-	public static string StringEntry41()
+	public static string GetString41()
 	{
 		return CachedStrings[41] ?? Decode(41, 322, 8);
 	}
 
-	public static string StringEntry42()
+	public static string GetString42()
 	{
 		return CachedStrings[42] ?? Decode(42, 330, 1);
 	}
 
-	public static string StringEntry43()
+	public static string GetString43()
 	{
 		return CachedStrings[43] ?? Decode(43, 331, 15);
 	}
 
-	public static string StringEntry44()
+	public static string GetString44()
 	{
 		return CachedStrings[44] ?? Decode(44, 346, 24);
 	}
 
-	public static string StringEntry45()
+	public static string GetString45()
 	{
 		return CachedStrings[45] ?? Decode(45, 370, 31);
 	}
 
-	public static string StringEntry46()
+	public static string GetString46()
 	{
 		return CachedStrings[46] ?? Decode(46, 401, 11);
 	}
 
-	public static string StringEntry47()
+	public static string GetString47()
 	{
 		return CachedStrings[47] ?? Decode(47, 412, 23);
 	}
 
-	public static string StringEntry48()
+	public static string GetString48()
 	{
 		return CachedStrings[48] ?? Decode(48, 435, 1);
 	}
 
-	public static string StringEntry49()
+	public static string GetString49()
 	{
 		return CachedStrings[49] ?? Decode(49, 436, 13);
 	}
 
-	public static string StringEntry50()
+	public static string GetString50()
 	{
 		return CachedStrings[50] ?? Decode(50, 449, 24);
 	}
 
-	public static string StringEntry51()
+	public static string GetString51()
 	{
 		return CachedStrings[51] ?? Decode(51, 473, 26);
 	}
 
-	public static string StringEntry52()
+	public static string GetString52()
 	{
 		return CachedStrings[52] ?? Decode(52, 499, 32);
 	}
 
-	public static string StringEntry53()
+	public static string GetString53()
 	{
 		return CachedStrings[53] ?? Decode(53, 531, 18);
 	}
 
-	public static string StringEntry54()
+	public static string GetString54()
 	{
 		return CachedStrings[54] ?? Decode(54, 549, 17);
 	}
 
-	public static string StringEntry55()
+	public static string GetString55()
 	{
 		return CachedStrings[55] ?? Decode(55, 566, 1);
 	}
 
-	public static string StringEntry56()
+	public static string GetString56()
 	{
 		return CachedStrings[56] ?? Decode(56, 567, 10);
 	}
 
-	public static string StringEntry57()
+	public static string GetString57()
 	{
 		return CachedStrings[57] ?? Decode(57, 577, 8);
 	}
 
-	public static string StringEntry58()
+	public static string GetString58()
 	{
 		return CachedStrings[58] ?? Decode(58, 585, 9);
 	}
 
-	public static string StringEntry59()
+	public static string GetString59()
 	{
 		return CachedStrings[59] ?? Decode(59, 594, 15);
 	}
 
-	public static string StringEntry60()
+	public static string GetString60()
 	{
 		return CachedStrings[60] ?? Decode(60, 609, 10);
 	}
 
-	public static string StringEntry61()
+	public static string GetString61()
 	{
 		return CachedStrings[61] ?? Decode(61, 619, 46);
 	}
 
-	public static string StringEntry62()
+	public static string GetString62()
 	{
 		return CachedStrings[62] ?? Decode(62, 665, 19);
 	}
 
-	public static string StringEntry63()
+	public static string GetString63()
 	{
 		return CachedStrings[63] ?? Decode(63, 684, 13);
 	}
 
-	public static string StringEntry64()
+	public static string GetString64()
 	{
 		return CachedStrings[64] ?? Decode(64, 697, 9);
 	}
 
-	public static string StringEntry65()
+	public static string GetString65()
 	{
 		return CachedStrings[65] ?? Decode(65, 706, 3);
 	}
 
-	public static string StringEntry66()
+	public static string GetString66()
 	{
 		return CachedStrings[66] ?? Decode(66, 709, 3);
 	}
 
-	public static string StringEntry67()
+	public static string GetString67()
 	{
 		return CachedStrings[67] ?? Decode(67, 712, 44);
 	}
 
-	public static string StringEntry68()
+	public static string GetString68()
 	{
 		return CachedStrings[68] ?? Decode(68, 756, 11);
 	}
 
-	public static string StringEntry69()
+	public static string GetString69()
 	{
 		return CachedStrings[69] ?? Decode(69, 767, 9);
 	}
 
-	public static string StringEntry70()
+	public static string GetString70()
 	{
 		return CachedStrings[70] ?? Decode(70, 776, 18);
 	}
 
-	public static string StringEntry71()
+	public static string GetString71()
 	{
 		return CachedStrings[71] ?? Decode(71, 794, 3);
 	}
 
-	public static string StringEntry72()
+	public static string GetString72()
 	{
 		return CachedStrings[72] ?? Decode(72, 797, 8);
 	}
 
-	public static string StringEntry73()
+	public static string GetString73()
 	{
 		return CachedStrings[73] ?? Decode(73, 805, 9);
 	}
 
-	public static string StringEntry74()
+	public static string GetString74()
 	{
 		return CachedStrings[74] ?? Decode(74, 814, 7);
 	}
 
-	public static string StringEntry75()
+	public static string GetString75()
 	{
 		return CachedStrings[75] ?? Decode(75, 821, 1);
 	}
 
-	public static string StringEntry76()
+	public static string GetString76()
 	{
 		return CachedStrings[76] ?? Decode(76, 822, 5);
 	}
 
-	public static string StringEntry77()
+	public static string GetString77()
 	{
 		return CachedStrings[77] ?? Decode(77, 827, 2);
 	}
 
-	public static string StringEntry78()
+	public static string GetString78()
 	{
 		return CachedStrings[78] ?? Decode(78, 829, 5);
 	}
 
-	public static string StringEntry79()
+	public static string GetString79()
 	{
 		return CachedStrings[79] ?? Decode(79, 834, 4);
 	}
 
-	public static string StringEntry80()
+	public static string GetString80()
 	{
 		return CachedStrings[80] ?? Decode(80, 838, 1);
 	}
 
-	public static string StringEntry81()
+	public static string GetString81()
 	{
 		return CachedStrings[81] ?? Decode(81, 839, 6);
 	}
 
-	public static string StringEntry82()
+	public static string GetString82()
 	{
 		return CachedStrings[82] ?? Decode(82, 845, 6);
 	}
 
-	public static string StringEntry83()
+	public static string GetString83()
 	{
 		return CachedStrings[83] ?? Decode(83, 851, 19);
 	}
 
-	public static string StringEntry84()
+	public static string GetString84()
 	{
 		return CachedStrings[84] ?? Decode(84, 870, 13);
 	}
 
-	public static string StringEntry85()
+	public static string GetString85()
 	{
 		return CachedStrings[85] ?? Decode(85, 883, 5);
 	}
 
-	public static string StringEntry86()
+	public static string GetString86()
 	{
 		// Runs of one- and two-byte slices like the ones from here on each decode to at most two
 		// characters. They are still cached individually, one slot per accessor.
 		return CachedStrings[86] ?? Decode(86, 888, 6);
 	}
 
-	public static string StringEntry87()
+	public static string GetString87()
 	{
 		return CachedStrings[87] ?? Decode(87, 894, 10);
 	}
 
-	public static string StringEntry88()
+	public static string GetString88()
 	{
 		return CachedStrings[88] ?? Decode(88, 904, 12);
 	}
 
-	public static string StringEntry89()
+	public static string GetString89()
 	{
 		return CachedStrings[89] ?? Decode(89, 916, 12);
 	}
 
-	public static string StringEntry90()
+	public static string GetString90()
 	{
 		return CachedStrings[90] ?? Decode(90, 928, 11);
 	}
 
-	public static string StringEntry91()
+	public static string GetString91()
 	{
 		return CachedStrings[91] ?? Decode(91, 939, 11);
 	}
 
-	public static string StringEntry92()
+	public static string GetString92()
 	{
 		return CachedStrings[92] ?? Decode(92, 950, 12);
 	}
 
-	public static string StringEntry93()
+	public static string GetString93()
 	{
 		return CachedStrings[93] ?? Decode(93, 962, 1);
 	}
 
-	public static string StringEntry94()
+	public static string GetString94()
 	{
 		return CachedStrings[94] ?? Decode(94, 963, 5);
 	}
 
-	public static string StringEntry95()
+	public static string GetString95()
 	{
 		return CachedStrings[95] ?? Decode(95, 968, 10);
 	}
 
-	public static string StringEntry96()
+	public static string GetString96()
 	{
 		return CachedStrings[96] ?? Decode(96, 978, 19);
 	}
 
-	public static string StringEntry97()
+	public static string GetString97()
 	{
 		return CachedStrings[97] ?? Decode(97, 997, 18);
 	}
 
-	public static string StringEntry98()
+	public static string GetString98()
 	{
 		return CachedStrings[98] ?? Decode(98, 1015, 16);
 	}
 
-	public static string StringEntry99()
+	public static string GetString99()
 	{
 		return CachedStrings[99] ?? Decode(99, 1031, 15);
 	}
 
-	public static string StringEntry100()
+	public static string GetString100()
 	{
 		return CachedStrings[100] ?? Decode(100, 1046, 13);
 	}
 
-	public static string StringEntry101()
+	public static string GetString101()
 	{
 		return CachedStrings[101] ?? Decode(101, 1059, 7);
 	}
 
-	public static string StringEntry102()
+	public static string GetString102()
 	{
 		return CachedStrings[102] ?? Decode(102, 1066, 15);
 	}
 
-	public static string StringEntry103()
+	public static string GetString103()
 	{
 		return CachedStrings[103] ?? Decode(103, 1081, 16);
 	}
 
-	public static string StringEntry104()
+	public static string GetString104()
 	{
 		return CachedStrings[104] ?? Decode(104, 1097, 6);
 	}
 
-	public static string StringEntry105()
+	public static string GetString105()
 	{
 		return CachedStrings[105] ?? Decode(105, 1103, 17);
 	}
 
-	public static string StringEntry106()
+	public static string GetString106()
 	{
 		return CachedStrings[106] ?? Decode(106, 1120, 17);
 	}
 
-	public static string StringEntry107()
+	public static string GetString107()
 	{
 		return CachedStrings[107] ?? Decode(107, 1137, 22);
 	}
 
-	public static string StringEntry108()
+	public static string GetString108()
 	{
 		return CachedStrings[108] ?? Decode(108, 1159, 19);
 	}
 
-	public static string StringEntry109()
+	public static string GetString109()
 	{
 		return CachedStrings[109] ?? Decode(109, 1178, 16);
 	}
 
-	public static string StringEntry110()
+	public static string GetString110()
 	{
 		return CachedStrings[110] ?? Decode(110, 1194, 26);
 	}
 
-	public static string StringEntry111()
+	public static string GetString111()
 	{
 		return CachedStrings[111] ?? Decode(111, 1220, 25);
 	}
 
-	public static string StringEntry112()
+	public static string GetString112()
 	{
 		return CachedStrings[112] ?? Decode(112, 1245, 22);
 	}
 
-	public static string StringEntry113()
+	public static string GetString113()
 	{
 		return CachedStrings[113] ?? Decode(113, 1267, 5);
 	}
 
-	public static string StringEntry114()
+	public static string GetString114()
 	{
 		return CachedStrings[114] ?? Decode(114, 1272, 6);
 	}
 
-	public static string StringEntry115()
+	public static string GetString115()
 	{
 		return CachedStrings[115] ?? Decode(115, 1278, 7);
 	}
 
-	public static string StringEntry116()
+	public static string GetString116()
 	{
 		return CachedStrings[116] ?? Decode(116, 1285, 5);
 	}
 
-	public static string StringEntry117()
+	public static string GetString117()
 	{
 		return CachedStrings[117] ?? Decode(117, 1290, 6);
 	}
 
-	public static string StringEntry118()
+	public static string GetString118()
 	{
 		return CachedStrings[118] ?? Decode(118, 1296, 28);
 	}
 
-	public static string StringEntry119()
+	public static string GetString119()
 	{
 		return CachedStrings[119] ?? Decode(119, 1324, 58);
 	}
 
-	public static string StringEntry120()
+	public static string GetString120()
 	{
 		return CachedStrings[120] ?? Decode(120, 1382, 40);
 	}
 
-	public static string StringEntry121()
+	public static string GetString121()
 	{
 		return CachedStrings[121] ?? Decode(121, 1422, 29);
 	}
 
-	public static string StringEntry122()
+	public static string GetString122()
 	{
 		return CachedStrings[122] ?? Decode(122, 1451, 26);
 	}
 
-	public static string StringEntry123()
+	public static string GetString123()
 	{
 		return CachedStrings[123] ?? Decode(123, 1477, 13);
 	}
 
-	public static string StringEntry124()
+	public static string GetString124()
 	{
 		return CachedStrings[124] ?? Decode(124, 1490, 48);
 	}
 
-	public static string StringEntry125()
+	public static string GetString125()
 	{
 		return CachedStrings[125] ?? Decode(125, 1538, 66);
 	}
 
-	public static string StringEntry126()
+	public static string GetString126()
 	{
 		return CachedStrings[126] ?? Decode(126, 1604, 14);
 	}
 
-	public static string StringEntry127()
+	public static string GetString127()
 	{
 		return CachedStrings[127] ?? Decode(127, 1618, 82);
 	}
 
-	public static string StringEntry128()
+	public static string GetString128()
 	{
 		return CachedStrings[128] ?? Decode(128, 1700, 86);
 	}
 
-	public static string StringEntry129()
+	public static string GetString129()
 	{
 		return CachedStrings[129] ?? Decode(129, 1786, 52);
 	}
 
-	public static string StringEntry130()
+	public static string GetString130()
 	{
 		return CachedStrings[130] ?? Decode(130, 1838, 33);
 	}
 
-	public static string StringEntry131()
+	public static string GetString131()
 	{
 		return CachedStrings[131] ?? Decode(131, 1871, 49);
 	}
 
-	public static string StringEntry132()
+	public static string GetString132()
 	{
 		return CachedStrings[132] ?? Decode(132, 1920, 19);
 	}
 
-	public static string StringEntry133()
+	public static string GetString133()
 	{
 		return CachedStrings[133] ?? Decode(133, 1939, 39);
 	}
 
-	public static string StringEntry134()
+	public static string GetString134()
 	{
 		return CachedStrings[134] ?? Decode(134, 1978, 1);
 	}
 
-	public static string StringEntry135()
+	public static string GetString135()
 	{
 		return CachedStrings[135] ?? Decode(135, 1979, 9);
 	}
 
-	public static string StringEntry136()
+	public static string GetString136()
 	{
 		return CachedStrings[136] ?? Decode(136, 1988, 7);
 	}
 
-	public static string StringEntry137()
+	public static string GetString137()
 	{
 		return CachedStrings[137] ?? Decode(137, 1995, 1);
 	}
 
-	public static string StringEntry138()
+	public static string GetString138()
 	{
 		return CachedStrings[138] ?? Decode(138, 1996, 1);
 	}
 
-	public static string StringEntry139()
+	public static string GetString139()
 	{
 		return CachedStrings[139] ?? Decode(139, 1997, 10);
 	}
 
-	public static string StringEntry140()
+	public static string GetString140()
 	{
 		return CachedStrings[140] ?? Decode(140, 2007, 45);
 	}
 
-	public static string StringEntry141()
+	public static string GetString141()
 	{
 		return CachedStrings[141] ?? Decode(141, 2052, 64);
 	}
 
-	public static string StringEntry142()
+	public static string GetString142()
 	{
 		return CachedStrings[142] ?? Decode(142, 2116, 64);
 	}
 
-	public static string StringEntry143()
+	public static string GetString143()
 	{
 		return CachedStrings[143] ?? Decode(143, 2180, 2);
 	}
 
-	public static string StringEntry144()
+	public static string GetString144()
 	{
 		return CachedStrings[144] ?? Decode(144, 2182, 3);
 	}
 
-	public static string StringEntry145()
+	public static string GetString145()
 	{
 		return CachedStrings[145] ?? Decode(145, 2185, 55);
 	}
 
-	public static string StringEntry146()
+	public static string GetString146()
 	{
 		return CachedStrings[146] ?? Decode(146, 2240, 9);
 	}
 
-	public static string StringEntry147()
+	public static string GetString147()
 	{
 		return CachedStrings[147] ?? Decode(147, 2249, 15);
 	}
 
-	public static string StringEntry148()
+	public static string GetString148()
 	{
 		return CachedStrings[148] ?? Decode(148, 2264, 11);
 	}
 
-	public static string StringEntry149()
+	public static string GetString149()
 	{
 		return CachedStrings[149] ?? Decode(149, 2275, 14);
 	}
 
-	public static string StringEntry150()
+	public static string GetString150()
 	{
 		return CachedStrings[150] ?? Decode(150, 2289, 7);
 	}
 
-	public static string StringEntry151()
+	public static string GetString151()
 	{
 		return CachedStrings[151] ?? Decode(151, 2296, 1);
 	}
 
-	public static string StringEntry152()
+	public static string GetString152()
 	{
 		return CachedStrings[152] ?? Decode(152, 2297, 1);
 	}
 
-	public static string StringEntry153()
+	public static string GetString153()
 	{
 		return CachedStrings[153] ?? Decode(153, 2298, 1);
 	}
 
-	public static string StringEntry154()
+	public static string GetString154()
 	{
 		return CachedStrings[154] ?? Decode(154, 2299, 1);
 	}
 
-	public static string StringEntry155()
+	public static string GetString155()
 	{
 		return CachedStrings[155] ?? Decode(155, 2300, 1);
 	}
 
-	public static string StringEntry156()
+	public static string GetString156()
 	{
 		return CachedStrings[156] ?? Decode(156, 2301, 1);
 	}
 
-	public static string StringEntry157()
+	public static string GetString157()
 	{
 		return CachedStrings[157] ?? Decode(157, 2302, 1);
 	}
 
-	public static string StringEntry158()
+	public static string GetString158()
 	{
 		return CachedStrings[158] ?? Decode(158, 2303, 1);
 	}
 
-	public static string StringEntry159()
+	public static string GetString159()
 	{
 		return CachedStrings[159] ?? Decode(159, 2304, 1);
 	}
 
-	public static string StringEntry160()
+	public static string GetString160()
 	{
 		// From entry 160 to entry 200 every slice is 2 bytes, so the offsets step by 2: 2305,
 		// 2307, 2309, and so on, up to 2385.
 		return CachedStrings[160] ?? Decode(160, 2305, 2);
 	}
 
-	public static string StringEntry161()
+	public static string GetString161()
 	{
 		return CachedStrings[161] ?? Decode(161, 2307, 2);
 	}
 
-	public static string StringEntry162()
+	public static string GetString162()
 	{
 		return CachedStrings[162] ?? Decode(162, 2309, 2);
 	}
 
-	public static string StringEntry163()
+	public static string GetString163()
 	{
 		return CachedStrings[163] ?? Decode(163, 2311, 2);
 	}
 
-	public static string StringEntry164()
+	public static string GetString164()
 	{
 		return CachedStrings[164] ?? Decode(164, 2313, 2);
 	}
 
-	public static string StringEntry165()
+	public static string GetString165()
 	{
 		return CachedStrings[165] ?? Decode(165, 2315, 2);
 	}
 
-	public static string StringEntry166()
+	public static string GetString166()
 	{
 		return CachedStrings[166] ?? Decode(166, 2317, 2);
 	}
 
-	public static string StringEntry167()
+	public static string GetString167()
 	{
 		return CachedStrings[167] ?? Decode(167, 2319, 2);
 	}
 
-	public static string StringEntry168()
+	public static string GetString168()
 	{
 		return CachedStrings[168] ?? Decode(168, 2321, 2);
 	}
 
-	public static string StringEntry169()
+	public static string GetString169()
 	{
 		return CachedStrings[169] ?? Decode(169, 2323, 2);
 	}
 
-	public static string StringEntry170()
+	public static string GetString170()
 	{
 		return CachedStrings[170] ?? Decode(170, 2325, 2);
 	}
 
-	public static string StringEntry171()
+	public static string GetString171()
 	{
 		return CachedStrings[171] ?? Decode(171, 2327, 2);
 	}
 
-	public static string StringEntry172()
+	public static string GetString172()
 	{
 		return CachedStrings[172] ?? Decode(172, 2329, 2);
 	}
 
-	public static string StringEntry173()
+	public static string GetString173()
 	{
 		return CachedStrings[173] ?? Decode(173, 2331, 2);
 	}
 
-	public static string StringEntry174()
+	public static string GetString174()
 	{
 		return CachedStrings[174] ?? Decode(174, 2333, 2);
 	}
 
-	public static string StringEntry175()
+	public static string GetString175()
 	{
 		return CachedStrings[175] ?? Decode(175, 2335, 2);
 	}
 
-	public static string StringEntry176()
+	public static string GetString176()
 	{
 		return CachedStrings[176] ?? Decode(176, 2337, 2);
 	}
 
-	public static string StringEntry177()
+	public static string GetString177()
 	{
 		return CachedStrings[177] ?? Decode(177, 2339, 2);
 	}
 
-	public static string StringEntry178()
+	public static string GetString178()
 	{
 		return CachedStrings[178] ?? Decode(178, 2341, 2);
 	}
 
-	public static string StringEntry179()
+	public static string GetString179()
 	{
 		return CachedStrings[179] ?? Decode(179, 2343, 2);
 	}
 
-	public static string StringEntry180()
+	public static string GetString180()
 	{
 		return CachedStrings[180] ?? Decode(180, 2345, 2);
 	}
 
-	public static string StringEntry181()
+	public static string GetString181()
 	{
 		return CachedStrings[181] ?? Decode(181, 2347, 2);
 	}
 
-	public static string StringEntry182()
+	public static string GetString182()
 	{
 		return CachedStrings[182] ?? Decode(182, 2349, 2);
 	}
 
-	public static string StringEntry183()
+	public static string GetString183()
 	{
 		return CachedStrings[183] ?? Decode(183, 2351, 2);
 	}
 
-	public static string StringEntry184()
+	public static string GetString184()
 	{
 		return CachedStrings[184] ?? Decode(184, 2353, 2);
 	}
 
-	public static string StringEntry185()
+	public static string GetString185()
 	{
 		return CachedStrings[185] ?? Decode(185, 2355, 2);
 	}
 
-	public static string StringEntry186()
+	public static string GetString186()
 	{
 		return CachedStrings[186] ?? Decode(186, 2357, 2);
 	}
 
-	public static string StringEntry187()
+	public static string GetString187()
 	{
 		return CachedStrings[187] ?? Decode(187, 2359, 2);
 	}
 
-	public static string StringEntry188()
+	public static string GetString188()
 	{
 		return CachedStrings[188] ?? Decode(188, 2361, 2);
 	}
 
-	public static string StringEntry189()
+	public static string GetString189()
 	{
 		return CachedStrings[189] ?? Decode(189, 2363, 2);
 	}
 
-	public static string StringEntry190()
+	public static string GetString190()
 	{
 		return CachedStrings[190] ?? Decode(190, 2365, 2);
 	}
 
-	public static string StringEntry191()
+	public static string GetString191()
 	{
 		return CachedStrings[191] ?? Decode(191, 2367, 2);
 	}
 
-	public static string StringEntry192()
+	public static string GetString192()
 	{
 		return CachedStrings[192] ?? Decode(192, 2369, 2);
 	}
 
-	public static string StringEntry193()
+	public static string GetString193()
 	{
 		return CachedStrings[193] ?? Decode(193, 2371, 2);
 	}
 
-	public static string StringEntry194()
+	public static string GetString194()
 	{
 		return CachedStrings[194] ?? Decode(194, 2373, 2);
 	}
 
-	public static string StringEntry195()
+	public static string GetString195()
 	{
 		return CachedStrings[195] ?? Decode(195, 2375, 2);
 	}
 
-	public static string StringEntry196()
+	public static string GetString196()
 	{
 		return CachedStrings[196] ?? Decode(196, 2377, 2);
 	}
 
-	public static string StringEntry197()
+	public static string GetString197()
 	{
 		return CachedStrings[197] ?? Decode(197, 2379, 2);
 	}
 
-	public static string StringEntry198()
+	public static string GetString198()
 	{
 		return CachedStrings[198] ?? Decode(198, 2381, 2);
 	}
 
-	public static string StringEntry199()
+	public static string GetString199()
 	{
 		return CachedStrings[199] ?? Decode(199, 2383, 2);
 	}
 
-	public static string StringEntry200()
+	public static string GetString200()
 	{
 		return CachedStrings[200] ?? Decode(200, 2385, 2);
 	}
 
-	public static string StringEntry201()
+	public static string GetString201()
 	{
 		return CachedStrings[201] ?? Decode(201, 2387, 1);
 	}
 
-	public static string StringEntry202()
+	public static string GetString202()
 	{
 		return CachedStrings[202] ?? Decode(202, 2388, 2);
 	}
 
-	public static string StringEntry203()
+	public static string GetString203()
 	{
 		return CachedStrings[203] ?? Decode(203, 2390, 1);
 	}
 
-	public static string StringEntry204()
+	public static string GetString204()
 	{
 		return CachedStrings[204] ?? Decode(204, 2391, 2);
 	}
 
-	public static string StringEntry205()
+	public static string GetString205()
 	{
 		return CachedStrings[205] ?? Decode(205, 2393, 1);
 	}
 
-	public static string StringEntry206()
+	public static string GetString206()
 	{
 		return CachedStrings[206] ?? Decode(206, 2394, 2);
 	}
 
-	public static string StringEntry207()
+	public static string GetString207()
 	{
 		return CachedStrings[207] ?? Decode(207, 2396, 1);
 	}
 
-	public static string StringEntry208()
+	public static string GetString208()
 	{
 		return CachedStrings[208] ?? Decode(208, 2397, 2);
 	}
 
-	public static string StringEntry209()
+	public static string GetString209()
 	{
 		return CachedStrings[209] ?? Decode(209, 2399, 1);
 	}
 
-	public static string StringEntry210()
+	public static string GetString210()
 	{
 		return CachedStrings[210] ?? Decode(210, 2400, 2);
 	}
 
-	public static string StringEntry211()
+	public static string GetString211()
 	{
 		return CachedStrings[211] ?? Decode(211, 2402, 2);
 	}
 
-	public static string StringEntry212()
+	public static string GetString212()
 	{
 		return CachedStrings[212] ?? Decode(212, 2404, 8);
 	}
 
-	public static string StringEntry213()
+	public static string GetString213()
 	{
 		return CachedStrings[213] ?? Decode(213, 2412, 8);
 	}
 
-	public static string StringEntry214()
+	public static string GetString214()
 	{
 		return CachedStrings[214] ?? Decode(214, 2420, 18);
 	}
 
-	public static string StringEntry215()
+	public static string GetString215()
 	{
 		return CachedStrings[215] ?? Decode(215, 2438, 11);
 	}
 
-	public static string StringEntry216()
+	public static string GetString216()
 	{
 		return CachedStrings[216] ?? Decode(216, 2449, 9);
 	}
 
-	public static string StringEntry217()
+	public static string GetString217()
 	{
 		return CachedStrings[217] ?? Decode(217, 2458, 14);
 	}
 
-	public static string StringEntry218()
+	public static string GetString218()
 	{
 		return CachedStrings[218] ?? Decode(218, 2472, 7);
 	}
 
-	public static string StringEntry219()
+	public static string GetString219()
 	{
 		return CachedStrings[219] ?? Decode(219, 2479, 9);
 	}
 
-	public static string StringEntry220()
+	public static string GetString220()
 	{
 		return CachedStrings[220] ?? Decode(220, 2488, 17);
 	}
 
-	public static string StringEntry221()
+	public static string GetString221()
 	{
 		return CachedStrings[221] ?? Decode(221, 2505, 14);
 	}
 
-	public static string StringEntry222()
+	public static string GetString222()
 	{
 		return CachedStrings[222] ?? Decode(222, 2519, 5);
 	}
 
-	public static string StringEntry223()
+	public static string GetString223()
 	{
 		return CachedStrings[223] ?? Decode(223, 2524, 80);
 	}
 
-	public static string StringEntry224()
+	public static string GetString224()
 	{
 		return CachedStrings[224] ?? Decode(224, 2604, 22);
 	}
 
-	public static string StringEntry225()
+	public static string GetString225()
 	{
 		return CachedStrings[225] ?? Decode(225, 2626, 42);
 	}
 
-	public static string StringEntry226()
+	public static string GetString226()
 	{
 		// This slice is 128 bytes long. The cached string keeps its own copy of the characters,
 		// independent of later changes to the byte array.
 		return CachedStrings[226] ?? Decode(226, 2668, 128);
 	}
 
-	public static string StringEntry227()
+	public static string GetString227()
 	{
 		return CachedStrings[227] ?? Decode(227, 2796, 41);
 	}
 
-	public static string StringEntry228()
+	public static string GetString228()
 	{
 		return CachedStrings[228] ?? Decode(228, 2837, 22);
 	}
 
-	public static string StringEntry229()
+	public static string GetString229()
 	{
 		return CachedStrings[229] ?? Decode(229, 2859, 103);
 	}
 
-	public static string StringEntry230()
+	public static string GetString230()
 	{
 		return CachedStrings[230] ?? Decode(230, 2962, 24);
 	}
 
-	public static string StringEntry231()
+	public static string GetString231()
 	{
 		return CachedStrings[231] ?? Decode(231, 2986, 11);
 	}
 
-	public static string StringEntry232()
+	public static string GetString232()
 	{
 		return CachedStrings[232] ?? Decode(232, 2997, 21);
 	}
 
-	public static string StringEntry233()
+	public static string GetString233()
 	{
 		return CachedStrings[233] ?? Decode(233, 3018, 3);
 	}
 
-	public static string StringEntry234()
+	public static string GetString234()
 	{
 		return CachedStrings[234] ?? Decode(234, 3021, 8);
 	}
 
-	public static string StringEntry235()
+	public static string GetString235()
 	{
 		return CachedStrings[235] ?? Decode(235, 3029, 4);
 	}
 
-	public static string StringEntry236()
+	public static string GetString236()
 	{
 		return CachedStrings[236] ?? Decode(236, 3033, 36);
 	}
 
-	public static string StringEntry237()
+	public static string GetString237()
 	{
 		return CachedStrings[237] ?? Decode(237, 3069, 15);
 	}
 
-	public static string StringEntry238()
+	public static string GetString238()
 	{
 		return CachedStrings[238] ?? Decode(238, 3084, 36);
 	}
 
-	public static string StringEntry239()
+	public static string GetString239()
 	{
 		// Several entries in this stretch share a length of 36 bytes. They are still separate
 		// slices at different offsets: 3120, 3156, 3192 and so on, each 36 apart when adjacent.
 		return CachedStrings[239] ?? Decode(239, 3120, 36);
 	}
 
-	public static string StringEntry240()
+	public static string GetString240()
 	{
 		return CachedStrings[240] ?? Decode(240, 3156, 36);
 	}
 
-	public static string StringEntry241()
+	public static string GetString241()
 	{
 		return CachedStrings[241] ?? Decode(241, 3192, 36);
 	}
 
-	public static string StringEntry242()
+	public static string GetString242()
 	{
 		return CachedStrings[242] ?? Decode(242, 3228, 11);
 	}
 
-	public static string StringEntry243()
+	public static string GetString243()
 	{
 		return CachedStrings[243] ?? Decode(243, 3239, 36);
 	}
 
-	public static string StringEntry244()
+	public static string GetString244()
 	{
 		return CachedStrings[244] ?? Decode(244, 3275, 36);
 	}
 
-	public static string StringEntry245()
+	public static string GetString245()
 	{
 		return CachedStrings[245] ?? Decode(245, 3311, 8);
 	}
 
-	public static string StringEntry246()
+	public static string GetString246()
 	{
 		return CachedStrings[246] ?? Decode(246, 3319, 36);
 	}
 
-	public static string StringEntry247()
+	public static string GetString247()
 	{
 		return CachedStrings[247] ?? Decode(247, 3355, 36);
 	}
 
-	public static string StringEntry248()
+	public static string GetString248()
 	{
 		return CachedStrings[248] ?? Decode(248, 3391, 3);
 	}
 
-	public static string StringEntry249()
+	public static string GetString249()
 	{
 		return CachedStrings[249] ?? Decode(249, 3394, 36);
 	}
 
-	public static string StringEntry250()
+	public static string GetString250()
 	{
 		return CachedStrings[250] ?? Decode(250, 3430, 36);
 	}
 
-	public static string StringEntry251()
+	public static string GetString251()
 	{
 		return CachedStrings[251] ?? Decode(251, 3466, 36);
 	}
 
-	public static string StringEntry252()
+	public static string GetString252()
 	{
 		return CachedStrings[252] ?? Decode(252, 3502, 36);
 	}
 
-	public static string StringEntry253()
+	public static string GetString253()
 	{
 		return CachedStrings[253] ?? Decode(253, 3538, 36);
 	}
 
-	public static string StringEntry254()
+	public static string GetString254()
 	{
 		return CachedStrings[254] ?? Decode(254, 3574, 15);
 	}
 
-	public static string StringEntry255()
+	public static string GetString255()
 	{
 		return CachedStrings[255] ?? Decode(255, 3589, 14);
 	}
 
-	public static string StringEntry256()
+	public static string GetString256()
 	{
 		return CachedStrings[256] ?? Decode(256, 3603, 13);
 	}
 
-	public static string StringEntry257()
+	public static string GetString257()
 	{
 		return CachedStrings[257] ?? Decode(257, 3616, 3);
 	}
 
-	public static string StringEntry258()
+	public static string GetString258()
 	{
 		return CachedStrings[258] ?? Decode(258, 3619, 15);
 	}
 
-	public static string StringEntry259()
+	public static string GetString259()
 	{
 		return CachedStrings[259] ?? Decode(259, 3634, 15);
 	}
 
-	public static string StringEntry260()
+	public static string GetString260()
 	{
 		return CachedStrings[260] ?? Decode(260, 3649, 14);
 	}
 
-	public static string StringEntry261()
+	public static string GetString261()
 	{
 		return CachedStrings[261] ?? Decode(261, 3663, 14);
 	}
 
-	public static string StringEntry262()
+	public static string GetString262()
 	{
 		return CachedStrings[262] ?? Decode(262, 3677, 1);
 	}
 
-	public static string StringEntry263()
+	public static string GetString263()
 	{
 		return CachedStrings[263] ?? Decode(263, 3678, 28);
 	}
 
-	public static string StringEntry264()
+	public static string GetString264()
 	{
 		return CachedStrings[264] ?? Decode(264, 3706, 5);
 	}
 
-	public static string StringEntry265()
+	public static string GetString265()
 	{
 		return CachedStrings[265] ?? Decode(265, 3711, 6);
 	}
 
-	public static string StringEntry266()
+	public static string GetString266()
 	{
 		return CachedStrings[266] ?? Decode(266, 3717, 2);
 	}
 
-	public static string StringEntry267()
+	public static string GetString267()
 	{
 		return CachedStrings[267] ?? Decode(267, 3719, 31);
 	}
 
-	public static string StringEntry268()
+	public static string GetString268()
 	{
 		return CachedStrings[268] ?? Decode(268, 3750, 38);
 	}
 
-	public static string StringEntry269()
+	public static string GetString269()
 	{
 		return CachedStrings[269] ?? Decode(269, 3788, 6);
 	}
 
-	public static string StringEntry270()
+	public static string GetString270()
 	{
 		return CachedStrings[270] ?? Decode(270, 3794, 8);
 	}
 
-	public static string StringEntry271()
+	public static string GetString271()
 	{
 		return CachedStrings[271] ?? Decode(271, 3802, 8);
 	}
 
-	public static string StringEntry272()
+	public static string GetString272()
 	{
 		return CachedStrings[272] ?? Decode(272, 3810, 5);
 	}
 
-	public static string StringEntry273()
+	public static string GetString273()
 	{
 		return CachedStrings[273] ?? Decode(273, 3815, 7);
 	}
 
-	public static string StringEntry274()
+	public static string GetString274()
 	{
 		return CachedStrings[274] ?? Decode(274, 3822, 33);
 	}
 
-	public static string StringEntry275()
+	public static string GetString275()
 	{
 		return CachedStrings[275] ?? Decode(275, 3855, 21);
 	}
 
-	public static string StringEntry276()
+	public static string GetString276()
 	{
 		return CachedStrings[276] ?? Decode(276, 3876, 7);
 	}
 
-	public static string StringEntry277()
+	public static string GetString277()
 	{
 		return CachedStrings[277] ?? Decode(277, 3883, 19);
 	}
 
-	public static string StringEntry278()
+	public static string GetString278()
 	{
 		return CachedStrings[278] ?? Decode(278, 3902, 8);
 	}
 
-	public static string StringEntry279()
+	public static string GetString279()
 	{
 		return CachedStrings[279] ?? Decode(279, 3910, 8);
 	}
 
-	public static string StringEntry280()
+	public static string GetString280()
 	{
 		return CachedStrings[280] ?? Decode(280, 3918, 8);
 	}
 
-	public static string StringEntry281()
+	public static string GetString281()
 	{
 		return CachedStrings[281] ?? Decode(281, 3926, 8);
 	}
 
-	public static string StringEntry282()
+	public static string GetString282()
 	{
 		return CachedStrings[282] ?? Decode(282, 3934, 8);
 	}
 
-	public static string StringEntry283()
+	public static string GetString283()
 	{
 		return CachedStrings[283] ?? Decode(283, 3942, 8);
 	}
 
-	public static string StringEntry284()
+	public static string GetString284()
 	{
 		return CachedStrings[284] ?? Decode(284, 3950, 8);
 	}
 
-	public static string StringEntry285()
+	public static string GetString285()
 	{
 		return CachedStrings[285] ?? Decode(285, 3958, 8);
 	}
 
-	public static string StringEntry286()
+	public static string GetString286()
 	{
 		return CachedStrings[286] ?? Decode(286, 3966, 8);
 	}
 
-	public static string StringEntry287()
+	public static string GetString287()
 	{
 		return CachedStrings[287] ?? Decode(287, 3974, 8);
 	}
 
-	public static string StringEntry288()
+	public static string GetString288()
 	{
 		return CachedStrings[288] ?? Decode(288, 3982, 8);
 	}
 
-	public static string StringEntry289()
+	public static string GetString289()
 	{
 		return CachedStrings[289] ?? Decode(289, 3990, 11);
 	}
 
-	public static string StringEntry290()
+	public static string GetString290()
 	{
 		return CachedStrings[290] ?? Decode(290, 4001, 6);
 	}
 
-	public static string StringEntry291()
+	public static string GetString291()
 	{
 		return CachedStrings[291] ?? Decode(291, 4007, 2);
 	}
 
-	public static string StringEntry292()
+	public static string GetString292()
 	{
 		return CachedStrings[292] ?? Decode(292, 4009, 16);
 	}
 
-	public static string StringEntry293()
+	public static string GetString293()
 	{
 		return CachedStrings[293] ?? Decode(293, 4025, 14);
 	}
 
-	public static string StringEntry294()
+	public static string GetString294()
 	{
 		return CachedStrings[294] ?? Decode(294, 4039, 20);
 	}
 
-	public static string StringEntry295()
+	public static string GetString295()
 	{
 		return CachedStrings[295] ?? Decode(295, 4059, 39);
 	}
 
-	public static string StringEntry296()
+	public static string GetString296()
 	{
 		return CachedStrings[296] ?? Decode(296, 4098, 62);
 	}
 
-	public static string StringEntry297()
+	public static string GetString297()
 	{
 		return CachedStrings[297] ?? Decode(297, 4160, 15);
 	}
 
-	public static string StringEntry298()
+	public static string GetString298()
 	{
 		return CachedStrings[298] ?? Decode(298, 4175, 31);
 	}
 
-	public static string StringEntry299()
+	public static string GetString299()
 	{
 		return CachedStrings[299] ?? Decode(299, 4206, 25);
 	}
 
-	public static string StringEntry300()
+	public static string GetString300()
 	{
 		return CachedStrings[300] ?? Decode(300, 4231, 17);
 	}
 
-	public static string StringEntry301()
+	public static string GetString301()
 	{
 		return CachedStrings[301] ?? Decode(301, 4248, 7);
 	}
 
-	public static string StringEntry302()
+	public static string GetString302()
 	{
 		return CachedStrings[302] ?? Decode(302, 4255, 19);
 	}
 
-	public static string StringEntry303()
+	public static string GetString303()
 	{
 		return CachedStrings[303] ?? Decode(303, 4274, 16);
 	}
 
-	public static string StringEntry304()
+	public static string GetString304()
 	{
 		return CachedStrings[304] ?? Decode(304, 4290, 4);
 	}
 
-	public static string StringEntry305()
+	public static string GetString305()
 	{
 		return CachedStrings[305] ?? Decode(305, 4294, 16);
 	}
 
-	public static string StringEntry306()
+	public static string GetString306()
 	{
 		return CachedStrings[306] ?? Decode(306, 4310, 1);
 	}
 
-	public static string StringEntry307()
+	public static string GetString307()
 	{
 		return CachedStrings[307] ?? Decode(307, 4311, 2);
 	}
 
-	public static string StringEntry308()
+	public static string GetString308()
 	{
 		return CachedStrings[308] ?? Decode(308, 4313, 2);
 	}
 
-	public static string StringEntry309()
+	public static string GetString309()
 	{
 		return CachedStrings[309] ?? Decode(309, 4315, 2);
 	}
 
-	public static string StringEntry310()
+	public static string GetString310()
 	{
 		return CachedStrings[310] ?? Decode(310, 4317, 7);
 	}
 
-	public static string StringEntry311()
+	public static string GetString311()
 	{
 		return CachedStrings[311] ?? Decode(311, 4324, 2);
 	}
 
-	public static string StringEntry312()
+	public static string GetString312()
 	{
 		return CachedStrings[312] ?? Decode(312, 4326, 1);
 	}
 
-	public static string StringEntry313()
+	public static string GetString313()
 	{
 		return CachedStrings[313] ?? Decode(313, 4327, 2);
 	}
 
-	public static string StringEntry314()
+	public static string GetString314()
 	{
 		return CachedStrings[314] ?? Decode(314, 4329, 20);
 	}
 
-	public static string StringEntry315()
+	public static string GetString315()
 	{
 		return CachedStrings[315] ?? Decode(315, 4349, 18);
 	}
 
-	public static string StringEntry316()
+	public static string GetString316()
 	{
 		return CachedStrings[316] ?? Decode(316, 4367, 2);
 	}
 
-	public static string StringEntry317()
+	public static string GetString317()
 	{
 		return CachedStrings[317] ?? Decode(317, 4369, 12);
 	}
 
-	public static string StringEntry318()
+	public static string GetString318()
 	{
 		return CachedStrings[318] ?? Decode(318, 4381, 24);
 	}
 
-	public static string StringEntry319()
+	public static string GetString319()
 	{
 		return CachedStrings[319] ?? Decode(319, 4405, 12);
 	}
 
-	public static string StringEntry320()
+	public static string GetString320()
 	{
 		return CachedStrings[320] ?? Decode(320, 4417, 4);
 	}
 
-	public static string StringEntry321()
+	public static string GetString321()
 	{
 		return CachedStrings[321] ?? Decode(321, 4421, 8);
 	}
 
-	public static string StringEntry322()
+	public static string GetString322()
 	{
 		return CachedStrings[322] ?? Decode(322, 4429, 1);
 	}
 
-	public static string StringEntry323()
+	public static string GetString323()
 	{
 		return CachedStrings[323] ?? Decode(323, 4430, 5);
 	}
 
-	public static string StringEntry324()
+	public static string GetString324()
 	{
 		return CachedStrings[324] ?? Decode(324, 4435, 19);
 	}
 
-	public static string StringEntry325()
+	public static string GetString325()
 	{
 		return CachedStrings[325] ?? Decode(325, 4454, 4);
 	}
 
-	public static string StringEntry326()
+	public static string GetString326()
 	{
 		return CachedStrings[326] ?? Decode(326, 4458, 13);
 	}
 
-	public static string StringEntry327()
+	public static string GetString327()
 	{
 		return CachedStrings[327] ?? Decode(327, 4471, 13);
 	}
 
-	public static string StringEntry328()
+	public static string GetString328()
 	{
 		return CachedStrings[328] ?? Decode(328, 4484, 11);
 	}
 
-	public static string StringEntry329()
+	public static string GetString329()
 	{
 		return CachedStrings[329] ?? Decode(329, 4495, 12);
 	}
 
-	public static string StringEntry330()
+	public static string GetString330()
 	{
 		return CachedStrings[330] ?? Decode(330, 4507, 10);
 	}
 
-	public static string StringEntry331()
+	public static string GetString331()
 	{
 		return CachedStrings[331] ?? Decode(331, 4517, 12);
 	}
 
-	public static string StringEntry332()
+	public static string GetString332()
 	{
 		return CachedStrings[332] ?? Decode(332, 4529, 12);
 	}
 
-	public static string StringEntry333()
+	public static string GetString333()
 	{
 		return CachedStrings[333] ?? Decode(333, 4541, 9);
 	}
 
-	public static string StringEntry334()
+	public static string GetString334()
 	{
 		return CachedStrings[334] ?? Decode(334, 4550, 11);
 	}
 
-	public static string StringEntry335()
+	public static string GetString335()
 	{
 		return CachedStrings[335] ?? Decode(335, 4561, 36);
 	}
 
-	public static string StringEntry336()
+	public static string GetString336()
 	{
 		return CachedStrings[336] ?? Decode(336, 4597, 31);
 	}
 
-	public static string StringEntry337()
+	public static string GetString337()
 	{
 		return CachedStrings[337] ?? Decode(337, 4628, 40);
 	}
 
-	public static string StringEntry338()
+	public static string GetString338()
 	{
 		return CachedStrings[338] ?? Decode(338, 4668, 1);
 	}
 
-	public static string StringEntry339()
+	public static string GetString339()
 	{
 		return CachedStrings[339] ?? Decode(339, 4669, 10);
 	}
 
-	public static string StringEntry340()
+	public static string GetString340()
 	{
 		return CachedStrings[340] ?? Decode(340, 4679, 11);
 	}
 
-	public static string StringEntry341()
+	public static string GetString341()
 	{
 		return CachedStrings[341] ?? Decode(341, 4690, 12);
 	}
 
-	public static string StringEntry342()
+	public static string GetString342()
 	{
 		return CachedStrings[342] ?? Decode(342, 4702, 16);
 	}
 
-	public static string StringEntry343()
+	public static string GetString343()
 	{
 		return CachedStrings[343] ?? Decode(343, 4718, 4);
 	}
 
-	public static string StringEntry344()
+	public static string GetString344()
 	{
 		return CachedStrings[344] ?? Decode(344, 4722, 16);
 	}
 
-	public static string StringEntry345()
+	public static string GetString345()
 	{
 		return CachedStrings[345] ?? Decode(345, 4738, 10);
 	}
 
-	public static string StringEntry346()
+	public static string GetString346()
 	{
 		return CachedStrings[346] ?? Decode(346, 4748, 11);
 	}
 
-	public static string StringEntry347()
+	public static string GetString347()
 	{
 		return CachedStrings[347] ?? Decode(347, 4759, 12);
 	}
 
-	public static string StringEntry348()
+	public static string GetString348()
 	{
 		return CachedStrings[348] ?? Decode(348, 4771, 8);
 	}
 
-	public static string StringEntry349()
+	public static string GetString349()
 	{
 		return CachedStrings[349] ?? Decode(349, 4779, 9);
 	}
 
-	public static string StringEntry350()
+	public static string GetString350()
 	{
 		return CachedStrings[350] ?? Decode(350, 4788, 9);
 	}
 
-	public static string StringEntry351()
+	public static string GetString351()
 	{
 		return CachedStrings[351] ?? Decode(351, 4797, 12);
 	}
 
-	public static string StringEntry352()
+	public static string GetString352()
 	{
 		return CachedStrings[352] ?? Decode(352, 4809, 12);
 	}
 
-	public static string StringEntry353()
+	public static string GetString353()
 	{
 		return CachedStrings[353] ?? Decode(353, 4821, 9);
 	}
 
-	public static string StringEntry354()
+	public static string GetString354()
 	{
 		return CachedStrings[354] ?? Decode(354, 4830, 10);
 	}
 
-	public static string StringEntry355()
+	public static string GetString355()
 	{
 		return CachedStrings[355] ?? Decode(355, 4840, 9);
 	}
 
-	public static string StringEntry356()
+	public static string GetString356()
 	{
 		return CachedStrings[356] ?? Decode(356, 4849, 15);
 	}
 
-	public static string StringEntry357()
+	public static string GetString357()
 	{
 		return CachedStrings[357] ?? Decode(357, 4864, 16);
 	}
 
-	public static string StringEntry358()
+	public static string GetString358()
 	{
 		return CachedStrings[358] ?? Decode(358, 4880, 17);
 	}
 
-	public static string StringEntry359()
+	public static string GetString359()
 	{
 		return CachedStrings[359] ?? Decode(359, 4897, 11);
 	}
 
-	public static string StringEntry360()
+	public static string GetString360()
 	{
 		return CachedStrings[360] ?? Decode(360, 4908, 20);
 	}
 
-	public static string StringEntry361()
+	public static string GetString361()
 	{
 		return CachedStrings[361] ?? Decode(361, 4928, 31);
 	}
 
-	public static string StringEntry362()
+	public static string GetString362()
 	{
 		return CachedStrings[362] ?? Decode(362, 4959, 30);
 	}
 
-	public static string StringEntry363()
+	public static string GetString363()
 	{
 		return CachedStrings[363] ?? Decode(363, 4989, 51);
 	}
 
-	public static string StringEntry364()
+	public static string GetString364()
 	{
 		return CachedStrings[364] ?? Decode(364, 5040, 4);
 	}
 
-	public static string StringEntry365()
+	public static string GetString365()
 	{
 		return CachedStrings[365] ?? Decode(365, 5044, 3);
 	}
 
-	public static string StringEntry366()
+	public static string GetString366()
 	{
 		return CachedStrings[366] ?? Decode(366, 5047, 3);
 	}
 
-	public static string StringEntry367()
+	public static string GetString367()
 	{
 		return CachedStrings[367] ?? Decode(367, 5050, 4);
 	}
 
-	public static string StringEntry368()
+	public static string GetString368()
 	{
 		return CachedStrings[368] ?? Decode(368, 5054, 7);
 	}
 
-	public static string StringEntry369()
+	public static string GetString369()
 	{
 		return CachedStrings[369] ?? Decode(369, 5061, 3);
 	}
 
-	public static string StringEntry370()
+	public static string GetString370()
 	{
 		return CachedStrings[370] ?? Decode(370, 5064, 3);
 	}
 
-	public static string StringEntry371()
+	public static string GetString371()
 	{
 		return CachedStrings[371] ?? Decode(371, 5067, 7);
 	}
 
-	public static string StringEntry372()
+	public static string GetString372()
 	{
 		return CachedStrings[372] ?? Decode(372, 5074, 4);
 	}
 
-	public static string StringEntry373()
+	public static string GetString373()
 	{
 		return CachedStrings[373] ?? Decode(373, 5078, 1);
 	}
 
-	public static string StringEntry374()
+	public static string GetString374()
 	{
 		return CachedStrings[374] ?? Decode(374, 5079, 2);
 	}
 
-	public static string StringEntry375()
+	public static string GetString375()
 	{
 		return CachedStrings[375] ?? Decode(375, 5081, 13);
 	}
 
-	public static string StringEntry376()
+	public static string GetString376()
 	{
 		return CachedStrings[376] ?? Decode(376, 5094, 4);
 	}
 
-	public static string StringEntry377()
+	public static string GetString377()
 	{
 		return CachedStrings[377] ?? Decode(377, 5098, 2);
 	}
 
-	public static string StringEntry378()
+	public static string GetString378()
 	{
 		return CachedStrings[378] ?? Decode(378, 5100, 25);
 	}
 
-	public static string StringEntry379()
+	public static string GetString379()
 	{
 		return CachedStrings[379] ?? Decode(379, 5125, 3);
 	}
 
-	public static string StringEntry380()
+	public static string GetString380()
 	{
 		return CachedStrings[380] ?? Decode(380, 5128, 16);
 	}
 
-	public static string StringEntry381()
+	public static string GetString381()
 	{
 		return CachedStrings[381] ?? Decode(381, 5144, 31);
 	}
 
-	public static string StringEntry382()
+	public static string GetString382()
 	{
 		return CachedStrings[382] ?? Decode(382, 5175, 23);
 	}
 
-	public static string StringEntry383()
+	public static string GetString383()
 	{
 		return CachedStrings[383] ?? Decode(383, 5198, 14);
 	}
 
-	public static string StringEntry384()
+	public static string GetString384()
 	{
 		return CachedStrings[384] ?? Decode(384, 5212, 4);
 	}
 
-	public static string StringEntry385()
+	public static string GetString385()
 	{
 		return CachedStrings[385] ?? Decode(385, 5216, 14);
 	}
 
-	public static string StringEntry386()
+	public static string GetString386()
 	{
 		return CachedStrings[386] ?? Decode(386, 5230, 13);
 	}
 
-	public static string StringEntry387()
+	public static string GetString387()
 	{
 		return CachedStrings[387] ?? Decode(387, 5243, 62);
 	}
 
-	public static string StringEntry388()
+	public static string GetString388()
 	{
 		return CachedStrings[388] ?? Decode(388, 5305, 23);
 	}
 
-	public static string StringEntry389()
+	public static string GetString389()
 	{
 		return CachedStrings[389] ?? Decode(389, 5328, 43);
 	}
 
-	public static string StringEntry390()
+	public static string GetString390()
 	{
 		return CachedStrings[390] ?? Decode(390, 5371, 42);
 	}
 
-	public static string StringEntry391()
+	public static string GetString391()
 	{
 		return CachedStrings[391] ?? Decode(391, 5413, 56);
 	}
 
-	public static string StringEntry392()
+	public static string GetString392()
 	{
 		return CachedStrings[392] ?? Decode(392, 5469, 22);
 	}
 
-	public static string StringEntry393()
+	public static string GetString393()
 	{
 		return CachedStrings[393] ?? Decode(393, 5491, 6);
 	}
 
-	public static string StringEntry394()
+	public static string GetString394()
 	{
 		return CachedStrings[394] ?? Decode(394, 5497, 3);
 	}
 
-	public static string StringEntry395()
+	public static string GetString395()
 	{
 		return CachedStrings[395] ?? Decode(395, 5500, 4);
 	}
 
-	public static string StringEntry396()
+	public static string GetString396()
 	{
 		return CachedStrings[396] ?? Decode(396, 5504, 12);
 	}
 
-	public static string StringEntry397()
+	public static string GetString397()
 	{
 		return CachedStrings[397] ?? Decode(397, 5516, 25);
 	}
 
-	public static string StringEntry398()
+	public static string GetString398()
 	{
 		// At 128 bytes, this slice ends at 5541 + 128 = 5669, which is exactly where entry 399
 		// begins.
 		return CachedStrings[398] ?? Decode(398, 5541, 128);
 	}
 
-	public static string StringEntry399()
+	public static string GetString399()
 	{
 		// This is the largest slice in the table: 768 bytes from offset 5669, ending at 6437,
 		// where entry 400 starts. It is decoded in one GetString call on first use.
 		return CachedStrings[399] ?? Decode(399, 5669, 768);
 	}
 
-	public static string StringEntry400()
+	public static string GetString400()
 	{
 		return CachedStrings[400] ?? Decode(400, 6437, 6);
 	}
 
-	public static string StringEntry401()
+	public static string GetString401()
 	{
 		return CachedStrings[401] ?? Decode(401, 6443, 20);
 	}
 
-	public static string StringEntry402()
+	public static string GetString402()
 	{
 		return CachedStrings[402] ?? Decode(402, 6463, 13);
 	}
 
-	public static string StringEntry403()
+	public static string GetString403()
 	{
 		return CachedStrings[403] ?? Decode(403, 6476, 25);
 	}
 
-	public static string StringEntry404()
+	public static string GetString404()
 	{
 		return CachedStrings[404] ?? Decode(404, 6501, 19);
 	}
 
-	public static string StringEntry405()
+	public static string GetString405()
 	{
 		return CachedStrings[405] ?? Decode(405, 6520, 21);
 	}
 
-	public static string StringEntry406()
+	public static string GetString406()
 	{
 		return CachedStrings[406] ?? Decode(406, 6541, 15);
 	}
 
-	public static string StringEntry407()
+	public static string GetString407()
 	{
 		return CachedStrings[407] ?? Decode(407, 6556, 8);
 	}
 
-	public static string StringEntry408()
+	public static string GetString408()
 	{
 		return CachedStrings[408] ?? Decode(408, 6564, 13);
 	}
 
-	public static string StringEntry409()
+	public static string GetString409()
 	{
 		return CachedStrings[409] ?? Decode(409, 6577, 21);
 	}
 
-	public static string StringEntry410()
+	public static string GetString410()
 	{
 		return CachedStrings[410] ?? Decode(410, 6598, 6);
 	}
 
-	public static string StringEntry411()
+	public static string GetString411()
 	{
 		return CachedStrings[411] ?? Decode(411, 6604, 9);
 	}
 
-	public static string StringEntry412()
+	public static string GetString412()
 	{
 		return CachedStrings[412] ?? Decode(412, 6613, 30);
 	}
 
-	public static string StringEntry413()
+	public static string GetString413()
 	{
 		return CachedStrings[413] ?? Decode(413, 6643, 18);
 	}
 
-	public static string StringEntry414()
+	public static string GetString414()
 	{
 		return CachedStrings[414] ?? Decode(414, 6661, 20);
 	}
 
-	public static string StringEntry415()
+	public static string GetString415()
 	{
 		return CachedStrings[415] ?? Decode(415, 6681, 20);
 	}
 
-	public static string StringEntry416()
+	public static string GetString416()
 	{
 		return CachedStrings[416] ?? Decode(416, 6701, 19);
 	}
 
-	public static string StringEntry417()
+	public static string GetString417()
 	{
 		return CachedStrings[417] ?? Decode(417, 6720, 8);
 	}
 
-	public static string StringEntry418()
+	public static string GetString418()
 	{
 		return CachedStrings[418] ?? Decode(418, 6728, 4);
 	}
 
-	public static string StringEntry419()
+	public static string GetString419()
 	{
 		return CachedStrings[419] ?? Decode(419, 6732, 3);
 	}
 
-	public static string StringEntry420()
+	public static string GetString420()
 	{
 		return CachedStrings[420] ?? Decode(420, 6735, 44);
 	}
 
-	public static string StringEntry421()
+	public static string GetString421()
 	{
 		return CachedStrings[421] ?? Decode(421, 6779, 38);
 	}
 
-	public static string StringEntry422()
+	public static string GetString422()
 	{
 		return CachedStrings[422] ?? Decode(422, 6817, 15);
 	}
 
-	public static string StringEntry423()
+	public static string GetString423()
 	{
 		return CachedStrings[423] ?? Decode(423, 6832, 17);
 	}
 
-	public static string StringEntry424()
+	public static string GetString424()
 	{
 		return CachedStrings[424] ?? Decode(424, 6849, 6);
 	}
 
-	public static string StringEntry425()
+	public static string GetString425()
 	{
 		return CachedStrings[425] ?? Decode(425, 6855, 3);
 	}
 
-	public static string StringEntry426()
+	public static string GetString426()
 	{
 		return CachedStrings[426] ?? Decode(426, 6858, 24);
 	}
 
-	public static string StringEntry427()
+	public static string GetString427()
 	{
 		return CachedStrings[427] ?? Decode(427, 6882, 33);
 	}
 
-	public static string StringEntry428()
+	public static string GetString428()
 	{
 		return CachedStrings[428] ?? Decode(428, 6915, 3);
 	}
 
-	public static string StringEntry429()
+	public static string GetString429()
 	{
 		return CachedStrings[429] ?? Decode(429, 6918, 20);
 	}
 
-	public static string StringEntry430()
+	public static string GetString430()
 	{
 		return CachedStrings[430] ?? Decode(430, 6938, 16);
 	}
 
-	public static string StringEntry431()
+	public static string GetString431()
 	{
 		return CachedStrings[431] ?? Decode(431, 6954, 4);
 	}
 
-	public static string StringEntry432()
+	public static string GetString432()
 	{
 		return CachedStrings[432] ?? Decode(432, 6958, 6);
 	}
 
-	public static string StringEntry433()
+	public static string GetString433()
 	{
 		return CachedStrings[433] ?? Decode(433, 6964, 39);
 	}
 
-	public static string StringEntry434()
+	public static string GetString434()
 	{
 		return CachedStrings[434] ?? Decode(434, 7003, 16);
 	}
 
-	public static string StringEntry435()
+	public static string GetString435()
 	{
 		return CachedStrings[435] ?? Decode(435, 7019, 12);
 	}
 
-	public static string StringEntry436()
+	public static string GetString436()
 	{
 		return CachedStrings[436] ?? Decode(436, 7031, 32);
 	}
 
-	public static string StringEntry437()
+	public static string GetString437()
 	{
 		return CachedStrings[437] ?? Decode(437, 7063, 31);
 	}
 
-	public static string StringEntry438()
+	public static string GetString438()
 	{
 		return CachedStrings[438] ?? Decode(438, 7094, 20);
 	}
 
-	public static string StringEntry439()
+	public static string GetString439()
 	{
 		return CachedStrings[439] ?? Decode(439, 7114, 22);
 	}
 
-	public static string StringEntry440()
+	public static string GetString440()
 	{
 		return CachedStrings[440] ?? Decode(440, 7136, 37);
 	}
 
-	public static string StringEntry441()
+	public static string GetString441()
 	{
 		return CachedStrings[441] ?? Decode(441, 7173, 1);
 	}
 
-	public static string StringEntry442()
+	public static string GetString442()
 	{
 		return CachedStrings[442] ?? Decode(442, 7174, 11);
 	}
 
-	public static string StringEntry443()
+	public static string GetString443()
 	{
 		return CachedStrings[443] ?? Decode(443, 7185, 14);
 	}
 
-	public static string StringEntry444()
+	public static string GetString444()
 	{
 		return CachedStrings[444] ?? Decode(444, 7199, 14);
 	}
 
-	public static string StringEntry445()
+	public static string GetString445()
 	{
 		// A 178-byte slice ending at 7213 + 178 = 7391, the offset of entry 446.
 		return CachedStrings[445] ?? Decode(445, 7213, 178);
 	}
 
-	public static string StringEntry446()
+	public static string GetString446()
 	{
 		return CachedStrings[446] ?? Decode(446, 7391, 5);
 	}
 
-	public static string StringEntry447()
+	public static string GetString447()
 	{
 		return CachedStrings[447] ?? Decode(447, 7396, 4);
 	}
 
-	public static string StringEntry448()
+	public static string GetString448()
 	{
 		return CachedStrings[448] ?? Decode(448, 7400, 23);
 	}
 
-	public static string StringEntry449()
+	public static string GetString449()
 	{
 		return CachedStrings[449] ?? Decode(449, 7423, 16);
 	}
 
-	public static string StringEntry450()
+	public static string GetString450()
 	{
 		return CachedStrings[450] ?? Decode(450, 7439, 6);
 	}
 
-	public static string StringEntry451()
+	public static string GetString451()
 	{
 		return CachedStrings[451] ?? Decode(451, 7445, 10);
 	}
 
-	public static string StringEntry452()
+	public static string GetString452()
 	{
 		return CachedStrings[452] ?? Decode(452, 7455, 43);
 	}
 
-	public static string StringEntry453()
+	public static string GetString453()
 	{
 		return CachedStrings[453] ?? Decode(453, 7498, 7);
 	}
 
-	public static string StringEntry454()
+	public static string GetString454()
 	{
 		return CachedStrings[454] ?? Decode(454, 7505, 26);
 	}
 
-	public static string StringEntry455()
+	public static string GetString455()
 	{
 		return CachedStrings[455] ?? Decode(455, 7531, 12);
 	}
 
-	public static string StringEntry456()
+	public static string GetString456()
 	{
 		return CachedStrings[456] ?? Decode(456, 7543, 11);
 	}
 
-	public static string StringEntry457()
+	public static string GetString457()
 	{
 		return CachedStrings[457] ?? Decode(457, 7554, 12);
 	}
 
-	public static string StringEntry458()
+	public static string GetString458()
 	{
 		return CachedStrings[458] ?? Decode(458, 7566, 14);
 	}
 
-	public static string StringEntry459()
+	public static string GetString459()
 	{
 		return CachedStrings[459] ?? Decode(459, 7580, 14);
 	}
 
-	public static string StringEntry460()
+	public static string GetString460()
 	{
 		return CachedStrings[460] ?? Decode(460, 7594, 5);
 	}
 
-	public static string StringEntry461()
+	public static string GetString461()
 	{
 		return CachedStrings[461] ?? Decode(461, 7599, 2);
 	}
 
-	public static string StringEntry462()
+	public static string GetString462()
 	{
 		return CachedStrings[462] ?? Decode(462, 7601, 25);
 	}
 
-	public static string StringEntry463()
+	public static string GetString463()
 	{
 		return CachedStrings[463] ?? Decode(463, 7626, 19);
 	}
 
-	public static string StringEntry464()
+	public static string GetString464()
 	{
 		return CachedStrings[464] ?? Decode(464, 7645, 25);
 	}
 
-	public static string StringEntry465()
+	public static string GetString465()
 	{
 		return CachedStrings[465] ?? Decode(465, 7670, 6);
 	}
 
-	public static string StringEntry466()
+	public static string GetString466()
 	{
 		return CachedStrings[466] ?? Decode(466, 7676, 23);
 	}
 
-	public static string StringEntry467()
+	public static string GetString467()
 	{
 		return CachedStrings[467] ?? Decode(467, 7699, 23);
 	}
 
-	public static string StringEntry468()
+	public static string GetString468()
 	{
 		return CachedStrings[468] ?? Decode(468, 7722, 20);
 	}
 
-	public static string StringEntry469()
+	public static string GetString469()
 	{
 		return CachedStrings[469] ?? Decode(469, 7742, 5);
 	}
 
-	public static string StringEntry470()
+	public static string GetString470()
 	{
 		return CachedStrings[470] ?? Decode(470, 7747, 31);
 	}
 
-	public static string StringEntry471()
+	public static string GetString471()
 	{
 		return CachedStrings[471] ?? Decode(471, 7778, 31);
 	}
 
-	public static string StringEntry472()
+	public static string GetString472()
 	{
 		return CachedStrings[472] ?? Decode(472, 7809, 20);
 	}
 
-	public static string StringEntry473()
+	public static string GetString473()
 	{
 		return CachedStrings[473] ?? Decode(473, 7829, 2);
 	}
 
-	public static string StringEntry474()
+	public static string GetString474()
 	{
 		return CachedStrings[474] ?? Decode(474, 7831, 21);
 	}
 
-	public static string StringEntry475()
+	public static string GetString475()
 	{
 		return CachedStrings[475] ?? Decode(475, 7852, 9);
 	}
 
-	public static string StringEntry476()
+	public static string GetString476()
 	{
 		return CachedStrings[476] ?? Decode(476, 7861, 12);
 	}
 
-	public static string StringEntry477()
+	public static string GetString477()
 	{
 		return CachedStrings[477] ?? Decode(477, 7873, 13);
 	}
 
-	public static string StringEntry478()
+	public static string GetString478()
 	{
 		return CachedStrings[478] ?? Decode(478, 7886, 17);
 	}
 
-	public static string StringEntry479()
+	public static string GetString479()
 	{
 		return CachedStrings[479] ?? Decode(479, 7903, 16);
 	}
 
-	public static string StringEntry480()
+	public static string GetString480()
 	{
 		return CachedStrings[480] ?? Decode(480, 7919, 8);
 	}
 
-	public static string StringEntry481()
+	public static string GetString481()
 	{
 		return CachedStrings[481] ?? Decode(481, 7927, 15);
 	}
 
-	public static string StringEntry482()
+	public static string GetString482()
 	{
 		return CachedStrings[482] ?? Decode(482, 7942, 5);
 	}
 
-	public static string StringEntry483()
+	public static string GetString483()
 	{
 		return CachedStrings[483] ?? Decode(483, 7947, 5);
 	}
 
-	public static string StringEntry484()
+	public static string GetString484()
 	{
 		return CachedStrings[484] ?? Decode(484, 7952, 15);
 	}
 
-	public static string StringEntry485()
+	public static string GetString485()
 	{
 		return CachedStrings[485] ?? Decode(485, 7967, 8);
 	}
 
-	public static string StringEntry486()
+	public static string GetString486()
 	{
 		return CachedStrings[486] ?? Decode(486, 7975, 26);
 	}
 
-	public static string StringEntry487()
+	public static string GetString487()
 	{
 		return CachedStrings[487] ?? Decode(487, 8001, 6);
 	}
 
-	public static string StringEntry488()
+	public static string GetString488()
 	{
 		return CachedStrings[488] ?? Decode(488, 8007, 23);
 	}
 
-	public static string StringEntry489()
+	public static string GetString489()
 	{
 		return CachedStrings[489] ?? Decode(489, 8030, 13);
 	}
 
-	public static string StringEntry490()
+	public static string GetString490()
 	{
 		return CachedStrings[490] ?? Decode(490, 8043, 11);
 	}
 
-	public static string StringEntry491()
+	public static string GetString491()
 	{
 		return CachedStrings[491] ?? Decode(491, 8054, 28);
 	}
 
-	public static string StringEntry492()
+	public static string GetString492()
 	{
 		return CachedStrings[492] ?? Decode(492, 8082, 30);
 	}
 
-	public static string StringEntry493()
+	public static string GetString493()
 	{
 		return CachedStrings[493] ?? Decode(493, 8112, 30);
 	}
 
-	public static string StringEntry494()
+	public static string GetString494()
 	{
 		return CachedStrings[494] ?? Decode(494, 8142, 20);
 	}
 
-	public static string StringEntry495()
+	public static string GetString495()
 	{
 		return CachedStrings[495] ?? Decode(495, 8162, 24);
 	}
 
-	public static string StringEntry496()
+	public static string GetString496()
 	{
 		return CachedStrings[496] ?? Decode(496, 8186, 28);
 	}
 
-	public static string StringEntry497()
+	public static string GetString497()
 	{
 		return CachedStrings[497] ?? Decode(497, 8214, 37);
 	}
 
-	public static string StringEntry498()
+	public static string GetString498()
 	{
 		return CachedStrings[498] ?? Decode(498, 8251, 58);
 	}
 
-	public static string StringEntry499()
+	public static string GetString499()
 	{
 		return CachedStrings[499] ?? Decode(499, 8309, 28);
 	}
 
-	public static string StringEntry500()
+	public static string GetString500()
 	{
 		return CachedStrings[500] ?? Decode(500, 8337, 23);
 	}
 
-	public static string StringEntry501()
+	public static string GetString501()
 	{
 		return CachedStrings[501] ?? Decode(501, 8360, 34);
 	}
 
-	public static string StringEntry502()
+	public static string GetString502()
 	{
 		return CachedStrings[502] ?? Decode(502, 8394, 22);
 	}
 
-	public static string StringEntry503()
+	public static string GetString503()
 	{
 		return CachedStrings[503] ?? Decode(503, 8416, 12);
 	}
 
-	public static string StringEntry504()
+	public static string GetString504()
 	{
 		return CachedStrings[504] ?? Decode(504, 8428, 5);
 	}
 
-	public static string StringEntry505()
+	public static string GetString505()
 	{
 		return CachedStrings[505] ?? Decode(505, 8433, 11);
 	}
 
-	public static string StringEntry506()
+	public static string GetString506()
 	{
 		return CachedStrings[506] ?? Decode(506, 8444, 5);
 	}
 
-	public static string StringEntry507()
+	public static string GetString507()
 	{
 		return CachedStrings[507] ?? Decode(507, 8449, 21);
 	}
 
-	public static string StringEntry508()
+	public static string GetString508()
 	{
 		return CachedStrings[508] ?? Decode(508, 8470, 15);
 	}
 
-	public static string StringEntry509()
+	public static string GetString509()
 	{
 		return CachedStrings[509] ?? Decode(509, 8485, 33);
 	}
 
-	public static string StringEntry510()
+	public static string GetString510()
 	{
 		return CachedStrings[510] ?? Decode(510, 8518, 16);
 	}
 
-	public static string StringEntry511()
+	public static string GetString511()
 	{
 		return CachedStrings[511] ?? Decode(511, 8534, 24);
 	}
 
-	public static string StringEntry512()
+	public static string GetString512()
 	{
 		return CachedStrings[512] ?? Decode(512, 8558, 24);
 	}
 
-	public static string StringEntry513()
+	public static string GetString513()
 	{
 		return CachedStrings[513] ?? Decode(513, 8582, 22);
 	}
 
-	public static string StringEntry514()
+	public static string GetString514()
 	{
 		return CachedStrings[514] ?? Decode(514, 8604, 8);
 	}
 
-	public static string StringEntry515()
+	public static string GetString515()
 	{
 		return CachedStrings[515] ?? Decode(515, 8612, 26);
 	}
 
-	public static string StringEntry516()
+	public static string GetString516()
 	{
 		return CachedStrings[516] ?? Decode(516, 8638, 20);
 	}
 
-	public static string StringEntry517()
+	public static string GetString517()
 	{
 		return CachedStrings[517] ?? Decode(517, 8658, 12);
 	}
 
-	public static string StringEntry518()
+	public static string GetString518()
 	{
 		return CachedStrings[518] ?? Decode(518, 8670, 30);
 	}
 
-	public static string StringEntry519()
+	public static string GetString519()
 	{
 		return CachedStrings[519] ?? Decode(519, 8700, 21);
 	}
 
-	public static string StringEntry520()
+	public static string GetString520()
 	{
 		return CachedStrings[520] ?? Decode(520, 8721, 32);
 	}
 
-	public static string StringEntry521()
+	public static string GetString521()
 	{
 		return CachedStrings[521] ?? Decode(521, 8753, 25);
 	}
 
-	public static string StringEntry522()
+	public static string GetString522()
 	{
 		return CachedStrings[522] ?? Decode(522, 8778, 17);
 	}
 
-	public static string StringEntry523()
+	public static string GetString523()
 	{
 		return CachedStrings[523] ?? Decode(523, 8795, 15);
 	}
 
-	public static string StringEntry524()
+	public static string GetString524()
 	{
 		return CachedStrings[524] ?? Decode(524, 8810, 8);
 	}
 
-	public static string StringEntry525()
+	public static string GetString525()
 	{
 		return CachedStrings[525] ?? Decode(525, 8818, 15);
 	}
 
-	public static string StringEntry526()
+	public static string GetString526()
 	{
 		return CachedStrings[526] ?? Decode(526, 8833, 5);
 	}
 
-	public static string StringEntry527()
+	public static string GetString527()
 	{
 		return CachedStrings[527] ?? Decode(527, 8838, 12);
 	}
 
-	public static string StringEntry528()
+	public static string GetString528()
 	{
 		return CachedStrings[528] ?? Decode(528, 8850, 27);
 	}
 
-	public static string StringEntry529()
+	public static string GetString529()
 	{
 		return CachedStrings[529] ?? Decode(529, 8877, 28);
 	}
 
-	public static string StringEntry530()
+	public static string GetString530()
 	{
 		return CachedStrings[530] ?? Decode(530, 8905, 32);
 	}
 
-	public static string StringEntry531()
+	public static string GetString531()
 	{
 		return CachedStrings[531] ?? Decode(531, 8937, 33);
 	}
 
-	public static string StringEntry532()
+	public static string GetString532()
 	{
 		return CachedStrings[532] ?? Decode(532, 8970, 62);
 	}
 
-	public static string StringEntry533()
+	public static string GetString533()
 	{
 		return CachedStrings[533] ?? Decode(533, 9032, 37);
 	}
 
-	public static string StringEntry534()
+	public static string GetString534()
 	{
 		return CachedStrings[534] ?? Decode(534, 9069, 60);
 	}
 
-	public static string StringEntry535()
+	public static string GetString535()
 	{
 		return CachedStrings[535] ?? Decode(535, 9129, 40);
 	}
 
-	public static string StringEntry536()
+	public static string GetString536()
 	{
 		return CachedStrings[536] ?? Decode(536, 9169, 59);
 	}
 
-	public static string StringEntry537()
+	public static string GetString537()
 	{
 		return CachedStrings[537] ?? Decode(537, 9228, 60);
 	}
 
-	public static string StringEntry538()
+	public static string GetString538()
 	{
 		return CachedStrings[538] ?? Decode(538, 9288, 7);
 	}
 
-	public static string StringEntry539()
+	public static string GetString539()
 	{
 		return CachedStrings[539] ?? Decode(539, 9295, 7);
 	}
 
-	public static string StringEntry540()
+	public static string GetString540()
 	{
 		return CachedStrings[540] ?? Decode(540, 9302, 8);
 	}
 
-	public static string StringEntry541()
+	public static string GetString541()
 	{
 		return CachedStrings[541] ?? Decode(541, 9310, 24);
 	}
 
-	public static string StringEntry542()
+	public static string GetString542()
 	{
 		return CachedStrings[542] ?? Decode(542, 9334, 7);
 	}
 
-	public static string StringEntry543()
+	public static string GetString543()
 	{
 		return CachedStrings[543] ?? Decode(543, 9341, 6);
 	}
 
-	public static string StringEntry544()
+	public static string GetString544()
 	{
 		return CachedStrings[544] ?? Decode(544, 9347, 5);
 	}
 
-	public static string StringEntry545()
+	public static string GetString545()
 	{
 		return CachedStrings[545] ?? Decode(545, 9352, 14);
 	}
 
-	public static string StringEntry546()
+	public static string GetString546()
 	{
 		return CachedStrings[546] ?? Decode(546, 9366, 21);
 	}
 
-	public static string StringEntry547()
+	public static string GetString547()
 	{
 		return CachedStrings[547] ?? Decode(547, 9387, 9);
 	}
 
-	public static string StringEntry548()
+	public static string GetString548()
 	{
 		return CachedStrings[548] ?? Decode(548, 9396, 24);
 	}
 
-	public static string StringEntry549()
+	public static string GetString549()
 	{
 		return CachedStrings[549] ?? Decode(549, 9420, 19);
 	}
 
-	public static string StringEntry550()
+	public static string GetString550()
 	{
 		return CachedStrings[550] ?? Decode(550, 9439, 24);
 	}
 
-	public static string StringEntry551()
+	public static string GetString551()
 	{
 		return CachedStrings[551] ?? Decode(551, 9463, 27);
 	}
 
-	public static string StringEntry552()
+	public static string GetString552()
 	{
 		return CachedStrings[552] ?? Decode(552, 9490, 7);
 	}
 
-	public static string StringEntry553()
+	public static string GetString553()
 	{
 		return CachedStrings[553] ?? Decode(553, 9497, 9);
 	}
 
-	public static string StringEntry554()
+	public static string GetString554()
 	{
 		return CachedStrings[554] ?? Decode(554, 9506, 3);
 	}
 
-	public static string StringEntry555()
+	public static string GetString555()
 	{
 		return CachedStrings[555] ?? Decode(555, 9509, 16);
 	}
 
-	public static string StringEntry556()
+	public static string GetString556()
 	{
 		return CachedStrings[556] ?? Decode(556, 9525, 48);
 	}
 
-	public static string StringEntry557()
+	public static string GetString557()
 	{
 		return CachedStrings[557] ?? Decode(557, 9573, 36);
 	}
 
-	public static string StringEntry558()
+	public static string GetString558()
 	{
 		return CachedStrings[558] ?? Decode(558, 9609, 76);
 	}
 
-	public static string StringEntry559()
+	public static string GetString559()
 	{
 		return CachedStrings[559] ?? Decode(559, 9685, 6);
 	}
 
-	public static string StringEntry560()
+	public static string GetString560()
 	{
 		return CachedStrings[560] ?? Decode(560, 9691, 44);
 	}
 
-	public static string StringEntry561()
+	public static string GetString561()
 	{
 		return CachedStrings[561] ?? Decode(561, 9735, 2);
 	}
 
-	public static string StringEntry562()
+	public static string GetString562()
 	{
 		return CachedStrings[562] ?? Decode(562, 9737, 86);
 	}
 
-	public static string StringEntry563()
+	public static string GetString563()
 	{
 		return CachedStrings[563] ?? Decode(563, 9823, 72);
 	}
 
-	public static string StringEntry564()
+	public static string GetString564()
 	{
 		return CachedStrings[564] ?? Decode(564, 9895, 79);
 	}
 
-	public static string StringEntry565()
+	public static string GetString565()
 	{
 		return CachedStrings[565] ?? Decode(565, 9974, 71);
 	}
 
-	public static string StringEntry566()
+	public static string GetString566()
 	{
 		return CachedStrings[566] ?? Decode(566, 10045, 79);
 	}
 
-	public static string StringEntry567()
+	public static string GetString567()
 	{
 		return CachedStrings[567] ?? Decode(567, 10124, 40);
 	}
 
-	public static string StringEntry568()
+	public static string GetString568()
 	{
 		return CachedStrings[568] ?? Decode(568, 10164, 48);
 	}
 
-	public static string StringEntry569()
+	public static string GetString569()
 	{
 		return CachedStrings[569] ?? Decode(569, 10212, 61);
 	}
 
-	public static string StringEntry570()
+	public static string GetString570()
 	{
 		return CachedStrings[570] ?? Decode(570, 10273, 98);
 	}
 
-	public static string StringEntry571()
+	public static string GetString571()
 	{
 		return CachedStrings[571] ?? Decode(571, 10371, 61);
 	}
 
-	public static string StringEntry572()
+	public static string GetString572()
 	{
 		return CachedStrings[572] ?? Decode(572, 10432, 64);
 	}
 
-	public static string StringEntry573()
+	public static string GetString573()
 	{
 		return CachedStrings[573] ?? Decode(573, 10496, 76);
 	}
 
-	public static string StringEntry574()
+	public static string GetString574()
 	{
 		return CachedStrings[574] ?? Decode(574, 10572, 50);
 	}
 
-	public static string StringEntry575()
+	public static string GetString575()
 	{
 		return CachedStrings[575] ?? Decode(575, 10622, 65);
 	}
 
-	public static string StringEntry576()
+	public static string GetString576()
 	{
 		return CachedStrings[576] ?? Decode(576, 10687, 56);
 	}
 
-	public static string StringEntry577()
+	public static string GetString577()
 	{
 		return CachedStrings[577] ?? Decode(577, 10743, 53);
 	}
 
-	public static string StringEntry578()
+	public static string GetString578()
 	{
 		return CachedStrings[578] ?? Decode(578, 10796, 83);
 	}
 
-	public static string StringEntry579()
+	public static string GetString579()
 	{
 		return CachedStrings[579] ?? Decode(579, 10879, 53);
 	}
 
-	public static string StringEntry580()
+	public static string GetString580()
 	{
 		return CachedStrings[580] ?? Decode(580, 10932, 48);
 	}
 
-	public static string StringEntry581()
+	public static string GetString581()
 	{
 		return CachedStrings[581] ?? Decode(581, 10980, 36);
 	}
 
-	public static string StringEntry582()
+	public static string GetString582()
 	{
 		return CachedStrings[582] ?? Decode(582, 11016, 13);
 	}
 
-	public static string StringEntry583()
+	public static string GetString583()
 	{
 		return CachedStrings[583] ?? Decode(583, 11029, 55);
 	}
 
-	public static string StringEntry584()
+	public static string GetString584()
 	{
 		return CachedStrings[584] ?? Decode(584, 11084, 53);
 	}
 
-	public static string StringEntry585()
+	public static string GetString585()
 	{
 		return CachedStrings[585] ?? Decode(585, 11137, 82);
 	}
 
-	public static string StringEntry586()
+	public static string GetString586()
 	{
 		return CachedStrings[586] ?? Decode(586, 11219, 81);
 	}
 
-	public static string StringEntry587()
+	public static string GetString587()
 	{
 		return CachedStrings[587] ?? Decode(587, 11300, 52);
 	}
 
-	public static string StringEntry588()
+	public static string GetString588()
 	{
 		return CachedStrings[588] ?? Decode(588, 11352, 39);
 	}
 
-	public static string StringEntry589()
+	public static string GetString589()
 	{
 		return CachedStrings[589] ?? Decode(589, 11391, 32);
 	}
 
-	public static string StringEntry590()
+	public static string GetString590()
 	{
 		return CachedStrings[590] ?? Decode(590, 11423, 25);
 	}
 
-	public static string StringEntry591()
+	public static string GetString591()
 	{
 		return CachedStrings[591] ?? Decode(591, 11448, 36);
 	}
 
-	public static string StringEntry592()
+	public static string GetString592()
 	{
 		return CachedStrings[592] ?? Decode(592, 11484, 20);
 	}
 
-	public static string StringEntry593()
+	public static string GetString593()
 	{
 		return CachedStrings[593] ?? Decode(593, 11504, 50);
 	}
 
-	public static string StringEntry594()
+	public static string GetString594()
 	{
 		return CachedStrings[594] ?? Decode(594, 11554, 54);
 	}
 
-	public static string StringEntry595()
+	public static string GetString595()
 	{
 		return CachedStrings[595] ?? Decode(595, 11608, 58);
 	}
 
-	public static string StringEntry596()
+	public static string GetString596()
 	{
 		return CachedStrings[596] ?? Decode(596, 11666, 39);
 	}
 
-	public static string StringEntry597()
+	public static string GetString597()
 	{
 		return CachedStrings[597] ?? Decode(597, 11705, 41);
 	}
 
-	public static string StringEntry598()
+	public static string GetString598()
 	{
 		return CachedStrings[598] ?? Decode(598, 11746, 30);
 	}
 
-	public static string StringEntry599()
+	public static string GetString599()
 	{
 		return CachedStrings[599] ?? Decode(599, 11776, 36);
 	}
 
-	public static string StringEntry600()
+	public static string GetString600()
 	{
 		return CachedStrings[600] ?? Decode(600, 11812, 42);
 	}
 
-	public static string StringEntry601()
+	public static string GetString601()
 	{
 		return CachedStrings[601] ?? Decode(601, 11854, 12);
 	}
 
-	public static string StringEntry602()
+	public static string GetString602()
 	{
 		return CachedStrings[602] ?? Decode(602, 11866, 19);
 	}
 
-	public static string StringEntry603()
+	public static string GetString603()
 	{
 		return CachedStrings[603] ?? Decode(603, 11885, 7);
 	}
 
-	public static string StringEntry604()
+	public static string GetString604()
 	{
 		return CachedStrings[604] ?? Decode(604, 11892, 35);
 	}
 
-	public static string StringEntry605()
+	public static string GetString605()
 	{
 		return CachedStrings[605] ?? Decode(605, 11927, 26);
 	}
 
-	public static string StringEntry606()
+	public static string GetString606()
 	{
 		return CachedStrings[606] ?? Decode(606, 11953, 8);
 	}
 
-	public static string StringEntry607()
+	public static string GetString607()
 	{
 		return CachedStrings[607] ?? Decode(607, 11961, 24);
 	}
 
-	public static string StringEntry608()
+	public static string GetString608()
 	{
 		return CachedStrings[608] ?? Decode(608, 11985, 5);
 	}
 
-	public static string StringEntry609()
+	public static string GetString609()
 	{
 		return CachedStrings[609] ?? Decode(609, 11990, 24);
 	}
 
-	public static string StringEntry610()
+	public static string GetString610()
 	{
 		return CachedStrings[610] ?? Decode(610, 12014, 40);
 	}
 
-	public static string StringEntry611()
+	public static string GetString611()
 	{
 		// This is the last slice. 12054 + 7 = 12061 equals the length of EncryptedBytes, so the
 		// packed slices cover the whole array with no gap or overlap at the end. Anything added
