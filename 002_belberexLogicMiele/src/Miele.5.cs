@@ -122,9 +122,9 @@ namespace belberex.Logic.Miele
             await CheckForUpdateAsync().ConfigureAwait(false);
 
             // Only correct UpdateAvailable if it differs from the shared update state
-            if ((CheckUpdates?.Value ?? false) && UpdateAvailable != null && UpdateAvailable.Value != Shared.IsUpdateAvailable)
+            if ((CheckUpdates?.Value ?? false) && UpdateAvailable != null && UpdateAvailable.Value != Shared.isClosed)
             {
-                UpdateAvailable.Value = Shared.IsUpdateAvailable;
+                UpdateAvailable.Value = Shared.isClosed;
             }
 
             UpdateCheck();

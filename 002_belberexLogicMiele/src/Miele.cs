@@ -13,7 +13,301 @@ namespace belberex.Logic.Miele
 {
   public partial class Miele : LogicNodeBase
   {
+    #region inputs
+    /// <summary>
+    /// Input ports, in the order 003 shows them, with CheckUpdates beside the other switches and
+    /// GetFailureDetails and GetFillingLevels after the other requests. IsInput and IsDefaultShown
+    /// are those 003 gives the same ports; the new ports take those of their neighbours.
+    /// </summary>
+    [InputAttribute (DisplayOrder = 1, IsRequired = false, IsInput = false, IsDefaultShown = false)]
+    public BoolValueObject Active {
+      get {return this._active; }
+      private set {this._active = value; }
+    }
+
+    [InputAttribute (DisplayOrder = 2, IsRequired = false, IsInput = false, IsDefaultShown = false)]
+    public BoolValueObject CheckUpdates {
+      get {return this._checkUpdates; }
+      private set {this._checkUpdates = value; }
+    }
+
+    [InputAttribute (DisplayOrder = 3, IsRequired = false, IsInput = false, IsDefaultShown = false)]
+    public BoolValueObject Clear {
+      get {return this._clear; }
+      private set {this._clear = value; }
+    }
+
+    [InputAttribute (DisplayOrder = 4, IsRequired = false, IsInput = false, IsDefaultShown = false)]
+    public BoolValueObject Debug {
+      get {return this._debug; }
+      private set {this._debug = value; }
+    }
+
+    [InputAttribute (DisplayOrder = 5, IsRequired = false, IsInput = false)]
+    public StringValueObject ClientID {
+      get {return this._clientID; }
+      private set {this._clientID = value; }
+    }
+
+    [InputAttribute (DisplayOrder = 6, IsRequired = false, IsInput = false)]
+    public StringValueObject ClientSecret {
+      get {return this._clientSecret; }
+      private set {this._clientSecret = value; }
+    }
+
+    [InputAttribute (DisplayOrder = 7, IsRequired = false, IsInput = false)]
+    public StringValueObject Username {
+      get {return this._username; }
+      private set {this._username = value; }
+    }
+
+    [InputAttribute (DisplayOrder = 8, IsRequired = false, IsInput = false)]
+    public StringValueObject Password {
+      get {return this._password; }
+      private set {this._password = value; }
+    }
+
+    [InputAttribute (DisplayOrder = 9, IsRequired = false, IsInput = false)]
+    public EnumValueObject Language {
+      get {return this._language; }
+      private set {this._language = value; }
+    }
+
+    [InputAttribute (DisplayOrder = 10, IsRequired = false, IsInput = false, IsDefaultShown = false)]
+    public EnumValueObject DeviceType {
+      get {return this._deviceType; }
+      private set {this._deviceType = value; }
+    }
+
+    [InputAttribute (DisplayOrder = 11, IsRequired = false, IsInput = false)]
+    public StringValueObject Device {
+      get {return this._device; }
+      private set {this._device = value; }
+    }
+
+    [InputAttribute (DisplayOrder = 12, IsRequired = false, IsInput = false)]
+    public BoolValueObject GetAllDevices {
+      get {return this._getAllDevices; }
+      private set {this._getAllDevices = value; }
+    }
+
+    [InputAttribute (DisplayOrder = 13, IsRequired = false, IsInput = false)]
+    public BoolValueObject GetDevice {
+      get {return this._getDevice; }
+      private set {this._getDevice = value; }
+    }
+
+    [InputAttribute (DisplayOrder = 14, IsRequired = false, IsInput = false)]
+    public BoolValueObject GetIdent {
+      get {return this._getIdent; }
+      private set {this._getIdent = value; }
+    }
+
+    [InputAttribute (DisplayOrder = 15, IsRequired = false, IsInput = true)]
+    public BoolValueObject GetState {
+      get {return this._getState; }
+      private set {this._getState = value; }
+    }
+
+    [InputAttribute (DisplayOrder = 16, IsRequired = false, IsInput = false)]
+    public BoolValueObject GetActions {
+      get {return this._getActions; }
+      private set {this._getActions = value; }
+    }
+
+    [InputAttribute (DisplayOrder = 17, IsRequired = false, IsInput = false)]
+    public BoolValueObject GetPrograms {
+      get {return this._getPrograms; }
+      private set {this._getPrograms = value; }
+    }
+
+    [InputAttribute (DisplayOrder = 18, IsRequired = false, IsInput = false)]
+    public BoolValueObject GetFailureDetails {
+      get {return this._getFailureDetails; }
+      private set {this._getFailureDetails = value; }
+    }
+
+    [InputAttribute (DisplayOrder = 19, IsRequired = false, IsInput = false)]
+    public BoolValueObject GetFillingLevels {
+      get {return this._getFillingLevels; }
+      private set {this._getFillingLevels = value; }
+    }
+
+    [InputAttribute (DisplayOrder = 20, IsRequired = false, IsInput = false)]
+    public StringValueObject SetJSONActions {
+      get {return this._setJSONActions; }
+      private set {this._setJSONActions = value; }
+    }
+
+    [InputAttribute (DisplayOrder = 21, IsRequired = false, IsInput = false)]
+    public StringValueObject SetJSONPrograms {
+      get {return this._setJSONPrograms; }
+      private set {this._setJSONPrograms = value; }
+    }
+
+    [InputAttribute (DisplayOrder = 22, IsRequired = false, IsInput = false)]
+    public BoolValueObject SetPower {
+      get {return this._setPower; }
+      private set {this._setPower = value; }
+    }
+
+    [InputAttribute (DisplayOrder = 23, IsRequired = false, IsInput = false)]
+    public BoolValueObject SetLight {
+      get {return this._setLight; }
+      private set {this._setLight = value; }
+    }
+
+    [InputAttribute (DisplayOrder = 24, IsRequired = false, IsInput = false)]
+    public EnumValueObject SetColor {
+      get {return this._setColor; }
+      private set {this._setColor = value; }
+    }
+
+    [InputAttribute (DisplayOrder = 25, IsRequired = false, IsInput = false)]
+    public EnumValueObject SetMode {
+      get {return this._setMode; }
+      private set {this._setMode = value; }
+    }
+
+    [InputAttribute (DisplayOrder = 26, IsRequired = false, IsInput = false)]
+    public StringValueObject SetDeviceName {
+      get {return this._setDeviceName; }
+      private set {this._setDeviceName = value; }
+    }
+
+    [InputAttribute (DisplayOrder = 27, IsRequired = false, IsInput = false)]
+    public EnumValueObject SetProcessAction {
+      get {return this._setProcessAction; }
+      private set {this._setProcessAction = value; }
+    }
+
+    [InputAttribute (DisplayOrder = 28, IsRequired = false, IsInput = false)]
+    public IntValueObject SetVentilationStep {
+      get {return this._setVentilationStep; }
+      private set {this._setVentilationStep = value; }
+    }
+
+    [InputAttribute (DisplayOrder = 29, IsRequired = false, IsInput = false)]
+    public IntValueObject SetProgramID {
+      get {return this._setProgramID; }
+      private set {this._setProgramID = value; }
+    }
+
+    [InputAttribute (DisplayOrder = 30, IsRequired = false, IsInput = false)]
+    public DoubleValueObject SetTargetTemperature1 {
+      get {return this._setTargetTemperature1; }
+      private set {this._setTargetTemperature1 = value; }
+    }
+
+    [InputAttribute (DisplayOrder = 31, IsRequired = false, IsInput = false)]
+    public DoubleValueObject SetTargetTemperature2 {
+      get {return this._setTargetTemperature2; }
+      private set {this._setTargetTemperature2 = value; }
+    }
+
+    [InputAttribute (DisplayOrder = 32, IsRequired = false, IsInput = false)]
+    public DoubleValueObject SetTargetTemperature3 {
+      get {return this._setTargetTemperature3; }
+      private set {this._setTargetTemperature3 = value; }
+    }
+
+    [InputAttribute (DisplayOrder = 33, IsRequired = false, IsInput = false)]
+    public StringValueObject SetStartTime {
+      get {return this._setStartTime; }
+      private set {this._setStartTime = value; }
+    }
+
+    #endregion
+
     #region outputs
+    /// <summary>
+    /// The first output block ends at 42, so StatusID stands next to StatusName (43). UpdateAvailable
+    /// follows Error and ErrorText, the other reports on the node itself.
+    /// </summary>
+    [OutputAttribute (DisplayOrder = 29)]
+    public BoolValueObject Error {
+      get {return this._error; }
+      private set {this._error = value; }
+    }
+
+    [OutputAttribute (DisplayOrder = 30)]
+    public StringValueObject ErrorText {
+      get {return this._errorText; }
+      private set {this._errorText = value; }
+    }
+
+    [OutputAttribute (DisplayOrder = 31)]
+    public BoolValueObject UpdateAvailable {
+      get {return this._updateAvailable; }
+      private set {this._updateAvailable = value; }
+    }
+
+    [OutputAttribute (DisplayOrder = 32)]
+    public StringValueObject DeviceInfo {
+      get {return this._deviceInfo; }
+      private set {this._deviceInfo = value; }
+    }
+
+    [OutputAttribute (DisplayOrder = 33)]
+    public StringValueObject IdentInfo {
+      get {return this._identInfo; }
+      private set {this._identInfo = value; }
+    }
+
+    [OutputAttribute (DisplayOrder = 34)]
+    public StringValueObject StateInfo {
+      get {return this._stateInfo; }
+      private set {this._stateInfo = value; }
+    }
+
+    [OutputAttribute (DisplayOrder = 35)]
+    public StringValueObject AvailableActions {
+      get {return this._availableActions; }
+      private set {this._availableActions = value; }
+    }
+
+    [OutputAttribute (DisplayOrder = 36)]
+    public StringValueObject AvailablePrograms {
+      get {return this._availablePrograms; }
+      private set {this._availablePrograms = value; }
+    }
+
+    [OutputAttribute (DisplayOrder = 37)]
+    public BoolValueObject Power {
+      get {return this._power; }
+      private set {this._power = value; }
+    }
+
+    [OutputAttribute (DisplayOrder = 38)]
+    public BoolValueObject Light {
+      get {return this._light; }
+      private set {this._light = value; }
+    }
+
+    [OutputAttribute (DisplayOrder = 39)]
+    public StringValueObject Color {
+      get {return this._color; }
+      private set {this._color = value; }
+    }
+
+    [OutputAttribute (DisplayOrder = 40)]
+    public DoubleValueObject ProgramID {
+      get {return this._programID; }
+      private set {this._programID = value; }
+    }
+
+    [OutputAttribute (DisplayOrder = 41)]
+    public StringValueObject ProgramName {
+      get {return this._programName; }
+      private set {this._programName = value; }
+    }
+
+    [OutputAttribute (DisplayOrder = 42)]
+    public DoubleValueObject StatusID {
+      get {return this._statusID; }
+      private set {this._statusID = value; }
+    }
+
     /// <summary>
     /// Output ports only have private setters, so only this class assigns them. DisplayOrder sets
     /// their order in the editor. The numbers are not contiguous, which leaves room to insert ports
@@ -227,6 +521,95 @@ namespace belberex.Logic.Miele
 
     #endregion
 
+    #region port fields
+
+    /// <summary>
+    /// The backing field of each port above. The constructor and the DeviceType handler fill them
+    /// through typeService; a port not created yet is null.
+    /// </summary>
+    private BoolValueObject _active;
+    private BoolValueObject _checkUpdates;
+    private BoolValueObject _clear;
+    private BoolValueObject _debug;
+    private StringValueObject _clientID;
+    private StringValueObject _clientSecret;
+    private StringValueObject _username;
+    private StringValueObject _password;
+    private EnumValueObject _language;
+    private EnumValueObject _deviceType;
+    private StringValueObject _device;
+    private BoolValueObject _getAllDevices;
+    private BoolValueObject _getDevice;
+    private BoolValueObject _getIdent;
+    private BoolValueObject _getState;
+    private BoolValueObject _getActions;
+    private BoolValueObject _getPrograms;
+    private BoolValueObject _getFailureDetails;
+    private BoolValueObject _getFillingLevels;
+    private StringValueObject _setJSONActions;
+    private StringValueObject _setJSONPrograms;
+    private BoolValueObject _setPower;
+    private BoolValueObject _setLight;
+    private EnumValueObject _setColor;
+    private EnumValueObject _setMode;
+    private StringValueObject _setDeviceName;
+    private EnumValueObject _setProcessAction;
+    private IntValueObject _setVentilationStep;
+    private IntValueObject _setProgramID;
+    private DoubleValueObject _setTargetTemperature1;
+    private DoubleValueObject _setTargetTemperature2;
+    private DoubleValueObject _setTargetTemperature3;
+    private StringValueObject _setStartTime;
+    private BoolValueObject _error;
+    private StringValueObject _errorText;
+    private BoolValueObject _updateAvailable;
+    private StringValueObject _deviceInfo;
+    private StringValueObject _identInfo;
+    private StringValueObject _stateInfo;
+    private StringValueObject _availableActions;
+    private StringValueObject _availablePrograms;
+    private BoolValueObject _power;
+    private BoolValueObject _light;
+    private StringValueObject _color;
+    private DoubleValueObject _programID;
+    private StringValueObject _programName;
+    private DoubleValueObject _statusID;
+    private StringValueObject _statusName;
+    private DoubleValueObject _programTypeID;
+    private StringValueObject _programTypeName;
+    private DoubleValueObject _programPhaseID;
+    private StringValueObject _programPhaseName;
+    private StringValueObject _remainingTime;
+    private StringValueObject _startTime;
+    private DoubleValueObject _targetTemperature1;
+    private DoubleValueObject _targetTemperature2;
+    private DoubleValueObject _targetTemperature3;
+    private DoubleValueObject _temperature1;
+    private DoubleValueObject _temperature2;
+    private DoubleValueObject _temperature3;
+    private BoolValueObject _signalInfo;
+    private BoolValueObject _signalFailure;
+    private BoolValueObject _signalDoor;
+    private StringValueObject _remoteEnable;
+    private StringValueObject _elapsedTime;
+    private DoubleValueObject _spinningSpeed;
+    private DoubleValueObject _dryingStepID;
+    private StringValueObject _dryingStepName;
+    private DoubleValueObject _ventilationStep;
+    private DoubleValueObject _plateStep1;
+    private DoubleValueObject _plateStep2;
+    private DoubleValueObject _plateStep3;
+    private DoubleValueObject _plateStep4;
+    private DoubleValueObject _plateStep5;
+    private DoubleValueObject _plateStep6;
+    private StringValueObject _ecoFeedback;
+    private DoubleValueObject _batteryLevel;
+    private DoubleValueObject _deviceErrorNumber;
+    private StringValueObject _deviceErrorMessage;
+    private StringValueObject _fillingLevels;
+
+    #endregion
+
     #region global private objects
 
     /// <summary>
@@ -365,6 +748,38 @@ namespace belberex.Logic.Miele
       { 7, "Wash and dry" }
     };
 
+    /// <summary>
+    /// Both services come from the context in the constructor. typeService is static, as in 003,
+    /// so every instance builds its ports through the last service fetched.
+    /// </summary>
+    private static ITypeService typeService;
+    private ISchedulerService schedulerService;
+
+    /// <summary>
+    /// The choices of the enum inputs Language, DeviceType, SetProcessAction, SetColor and SetMode,
+    /// set before each port is created with them.
+    /// </summary>
+    private string[] languageValues;
+    private string[] deviceTypeValues;
+    private string[] processActionValues;
+    private string[] colorValues;
+    private string[] modeValues;
+
+    /// <summary>
+    /// The update check's state, one for all instances (Validate reads Miele.Shared).
+    /// </summary>
+    private static readonly SessionState Shared = new SessionState();
+
+    /// <summary>
+    /// The sign-in of this instance, taken from sessionsByKey or made new by the sign-in. Session,
+    /// authSession and CB are the names other pieces read it by; they reach the same object.
+    /// </summary>
+    private AuthSession currentSession;
+    private AuthSession Session { get {return this.currentSession; } }
+    private AuthSession authSession { get {return this.currentSession; } }
+    private AuthSession CB { get {return this.currentSession; } }
+
+
     #endregion
 
     public Miele(LogicModule.ObjectModel.INodeContext context) : 
@@ -376,7 +791,7 @@ namespace belberex.Logic.Miele
 
       // Both services are fetched before any port is created, because every port below is built
       // through typeService.
-      _schedulerService = context.GetService<ISchedulerService>();
+      schedulerService = context.GetService<ISchedulerService>();
       typeService = context.GetService<ITypeService>();
 
       // Only Active and CheckUpdates start as true. Every other switch, including Clear and Debug,
@@ -411,7 +826,7 @@ namespace belberex.Logic.Miele
       DeviceType = typeService.CreateEnum("Device type", "Device type", deviceTypeValues, deviceTypeNames[0]);
       // The handler is attached only after the port exists with its default value. It reacts to
       // values set later, not to the initial one.
-      DeviceType.ValueSet += OnDeviceTypeChanged;
+      DeviceType.ValueSet += OnDeviceTypeValueChanged;
       // The device identifier is capped at 20 characters. A longer identifier cannot be entered
       // here.
       Device = typeService.CreateString("Configuration", "Device to use", string.Empty);
