@@ -2176,6 +2176,15 @@ namespace belberex.Logic.Node1
 
                 try
                 {
+                    if (json_content.signalDoor != null) { SignalDoor.Value = Convert.ToBoolean(json_content.signalDoor); }
+                }
+                catch (Exception)
+                {
+
+                }
+
+                try
+                {
                     // remoteEnable and ecoFeedback are re-serialized from the typed classes.
                     // Fields not declared in those classes are dropped, and missing ones appear as
                     // null.
