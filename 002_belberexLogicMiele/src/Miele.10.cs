@@ -30,12 +30,12 @@ namespace belberex.Logic.Miele
             ApiResponse response = await RequestTokenAsync(StringTable.GetString447() + sDevice + StringTable.GetString497(), sQuery).ConfigureAwait(false);
 
             // Both 200 and 204 count as success, since a command may be answered with no body.
-            if (response != null && (response.StatusCode.Value == 200 || response.StatusCode.Value == 204))
+            if (response != null && (response.StatusCode == 200 || response.StatusCode == 204))
             {
                 //All OK
                 return null;
             }
-            else if (response != null && response.StatusCode.Value == 402)
+            else if (response != null && response.StatusCode == 402)
             {
                 //Unauthorized
                 AppendLog(StringTable.GetString449(), StringTable.GetString449());
@@ -66,18 +66,18 @@ namespace belberex.Logic.Miele
             // decides which setting is changed.
             ApiResponse response = await RequestTokenAsync(StringTable.GetString447() + sDevice + StringTable.GetString448(), parameters).ConfigureAwait(false);
 
-            if (response != null && (response.StatusCode.Value == 200 || response.StatusCode.Value == 204))
+            if (response != null && (response.StatusCode == 200 || response.StatusCode == 204))
             {
                 //All OK
                 Light.Value = bLight;
                 return null;
             }
-            else if (response != null && response.StatusCode.Value == 400)
+            else if (response != null && response.StatusCode == 400)
             {
                 Light.Value = bLight;
                 return null;
             }
-            else if (response != null && (response.StatusCode.Value == 401 || response.StatusCode.Value == 402 || response.StatusCode.Value == 403))
+            else if (response != null && (response.StatusCode == 401 || response.StatusCode == 402 || response.StatusCode == 403))
             {
                 //Unauthorized
                 AppendLog(StringTable.GetString449(), StringTable.GetString449());
@@ -102,18 +102,18 @@ namespace belberex.Logic.Miele
             if (bPower) parameters = StringTable.GetString520(); else parameters = StringTable.GetString521();
             ApiResponse response = await RequestTokenAsync(StringTable.GetString447() + sDevice + StringTable.GetString448(), parameters).ConfigureAwait(false);
 
-            if (response != null && (response.StatusCode.Value == 200 || response.StatusCode.Value == 204))
+            if (response != null && (response.StatusCode == 200 || response.StatusCode == 204))
             {
                 //All OK
                 Power.Value = bPower;
                 return null;
             }
-            else if (response != null && response.StatusCode.Value == 400)
+            else if (response != null && response.StatusCode == 400)
             {
                 Power.Value = bPower;
                 return null;
             }
-            else if (response != null && (response.StatusCode.Value == 401 || response.StatusCode.Value == 402 || response.StatusCode.Value == 403))
+            else if (response != null && (response.StatusCode == 401 || response.StatusCode == 402 || response.StatusCode == 403))
             {
                 //Unauthorized
                 AppendLog(StringTable.GetString449(), StringTable.GetString449());
@@ -144,8 +144,7 @@ namespace belberex.Logic.Miele
                 if (sTimeDelay.Contains(StringTable.GetString66()))
                 {
                     string[] temp = sTimeDelay.Split(':');
-                    // TrimStart('0') turns "00" into an empty string, so "00:45" sends an empty
-                    // hour part rather than "0".
+                    // TrimStart('0') turns "00" into an empty string; it is sent as 0 below.
                     sHH = temp[0].ToString().TrimStart('0');
                     // If the text holds the separator but nothing after it, temp has one element,
                     // this index throws, and the catch below returns without sending anything.
@@ -164,16 +163,19 @@ namespace belberex.Logic.Miele
                 return null;
             }
 
+            if (string.IsNullOrEmpty(sHH)) sHH = "0";
+            if (string.IsNullOrEmpty(sMM)) sMM = "0";
+
             ApiResponse response = null;
             string parameters = StringTable.GetString524() + sHH + StringTable.GetString525() + sMM + StringTable.GetString526();
             response = await RequestTokenAsync(StringTable.GetString447() + sDevice + StringTable.GetString448(), parameters).ConfigureAwait(false);
 
-            if (response != null && (response.StatusCode.Value == 200 || response.StatusCode.Value == 204))
+            if (response != null && (response.StatusCode == 200 || response.StatusCode == 204))
             {
                 //All OK
                 return null;
             }
-            else if (response != null && (response.StatusCode.Value == 401 || response.StatusCode.Value == 402 || response.StatusCode.Value == 403))
+            else if (response != null && (response.StatusCode == 401 || response.StatusCode == 402 || response.StatusCode == 403))
             {
                 //Unauthorized
                 AppendLog(StringTable.GetString449(), StringTable.GetString449());
@@ -213,16 +215,16 @@ namespace belberex.Logic.Miele
             ApiResponse response = null;
             response = await RequestTokenAsync(StringTable.GetString447() + sDevice + StringTable.GetString448(), parameters).ConfigureAwait(false);
 
-            if (response != null && (response.StatusCode.Value == 200 || response.StatusCode.Value == 204))
+            if (response != null && (response.StatusCode == 200 || response.StatusCode == 204))
             {
                 //All OK
                 return null;
             }
-            else if (response != null && (response.StatusCode.Value == 400))
+            else if (response != null && (response.StatusCode == 400))
             {
                 return null;
             }
-            else if (response != null && response.StatusCode.Value == 402)
+            else if (response != null && response.StatusCode == 402)
             {
                 //Unauthorized
                 AppendLog(StringTable.GetString449(), StringTable.GetString449());
@@ -251,12 +253,12 @@ namespace belberex.Logic.Miele
             string parameters = StringTable.GetString522() + temperatureValue.ToString() + StringTable.GetString519();
             response = await RequestTokenAsync(StringTable.GetString447() + sDevice + StringTable.GetString448(), parameters).ConfigureAwait(false);
 
-            if (response != null && (response.StatusCode.Value == 200 || response.StatusCode.Value == 204))
+            if (response != null && (response.StatusCode == 200 || response.StatusCode == 204))
             {
                 // All OK.
                 return null;
             }
-            else if (response != null && (response.StatusCode.Value == 401 || response.StatusCode.Value == 402 || response.StatusCode.Value == 403))
+            else if (response != null && (response.StatusCode == 401 || response.StatusCode == 402 || response.StatusCode == 403))
             {
                 // Unauthorized.
                 AppendLog(StringTable.GetString449(), StringTable.GetString449());
@@ -284,12 +286,12 @@ namespace belberex.Logic.Miele
             string parameters = StringTable.GetString523() + iLevel.ToString() + StringTable.GetString519();
             response = await RequestTokenAsync(StringTable.GetString447() + sDevice + StringTable.GetString448(), parameters).ConfigureAwait(false);
 
-            if (response != null && (response.StatusCode.Value == 200 || response.StatusCode.Value == 204))
+            if (response != null && (response.StatusCode == 200 || response.StatusCode == 204))
             {
                 //All OK
                 return null;
             }
-            else if (response != null && (response.StatusCode.Value == 401 || response.StatusCode.Value == 402 || response.StatusCode.Value == 403))
+            else if (response != null && (response.StatusCode == 401 || response.StatusCode == 402 || response.StatusCode == 403))
             {
                 //Unauthorized
                 AppendLog(StringTable.GetString449(), StringTable.GetString449());
@@ -318,12 +320,12 @@ namespace belberex.Logic.Miele
             string parameters = StringTable.GetString527() + iWholePart.ToString() + StringTable.GetString528() + ((int)Math.Round(dTemperature)).ToString() + StringTable.GetString529();
             response = await RequestTokenAsync(StringTable.GetString447() + sDevice + StringTable.GetString448(), parameters).ConfigureAwait(false);
 
-            if (response != null && (response.StatusCode.Value == 200 || response.StatusCode.Value == 204))
+            if (response != null && (response.StatusCode == 200 || response.StatusCode == 204))
             {
                 //All OK
                 return null;
             }
-            else if (response != null && (response.StatusCode.Value == 401 || response.StatusCode.Value == 402 || response.StatusCode.Value == 403))
+            else if (response != null && (response.StatusCode == 401 || response.StatusCode == 402 || response.StatusCode == 403))
             {
                 //Unauthorized
                 AppendLog(StringTable.GetString449(), StringTable.GetString449());
@@ -349,12 +351,12 @@ namespace belberex.Logic.Miele
             string parameters = StringTable.GetString530() + iLevel.ToString() + StringTable.GetString519();
             response = await RequestTokenAsync(StringTable.GetString447() + sDevice + StringTable.GetString448(), parameters).ConfigureAwait(false);
 
-            if (response != null && (response.StatusCode.Value == 200 || response.StatusCode.Value == 204))
+            if (response != null && (response.StatusCode == 200 || response.StatusCode == 204))
             {
                 //All OK
                 return null;
             }
-            else if (response != null && (response.StatusCode.Value == 401 || response.StatusCode.Value == 402 || response.StatusCode.Value == 403))
+            else if (response != null && (response.StatusCode == 401 || response.StatusCode == 402 || response.StatusCode == 403))
             {
                 //Unauthorized
                 AppendLog(StringTable.GetString449(), StringTable.GetString449());

@@ -21,7 +21,7 @@ namespace belberex.Logic.Miele
         /// Returns null on any transport or HTTP-level failure; callers must null-check before
         /// reading StatusCode, Headers or Content.
         /// </summary>
-        private async Task<ApiResponse> RequestAsync(string url, string method, string body)
+        private async Task<ApiResponse> GetAsync(string url, string method, string body)
         {
             ApiResponse result = new ApiResponse();
             HttpWebResponse httpResponse = null;

@@ -327,10 +327,8 @@ namespace belberex.Logic.Miele
                 else if (DeviceType.Value == StringTable.GetString116())
                 {
                     processActionValues = null;
-                    // The kept options are decided by
-                    // CertificateValidator.Instance2.IsEighthProgramOptionMatch, which is applied
-                    // to each optionNames entry as a method group.
-                    processActionValues = optionNames.Where(CertificateValidator.Instance2.IsEighthProgramOptionMatch).Select(e => e.Value).ToArray();
+                    // Only the options with keys 4 to 7 are kept.
+                    processActionValues = optionNames.Where(e => e.Key >= 4).Select(e => e.Value).ToArray();
 
                     SetProcessAction = typeService.CreateEnum(StringTable.GetString296(), StringTable.GetString296(), processActionValues, optionNames[6]);
 
@@ -450,10 +448,9 @@ namespace belberex.Logic.Miele
                 else if (DeviceType.Value == StringTable.GetString126())
                 {
                     processActionValues = null;
-                    // The kept options are decided by
-                    // CertificateValidator.Instance2.IsTenthProgramOptionMatch, and the default is
-                    // read by key 1 from the full optionNames.
-                    processActionValues = optionNames.Where(CertificateValidator.Instance2.IsTenthProgramOptionMatch).Select(e => e.Value).ToArray();
+                    // Only the options with keys 1 and 2 are kept, and the default is read by
+                    // key 1 from the full optionNames.
+                    processActionValues = optionNames.Where(e => e.Key <= 2).Select(e => e.Value).ToArray();
 
                     SetProcessAction = typeService.CreateEnum(StringTable.GetString296(), StringTable.GetString296(), processActionValues, optionNames[1]);
                     SetPower = typeService.CreateBool(StringTable.GetString261(), StringTable.GetString317(), false);
@@ -483,10 +480,9 @@ namespace belberex.Logic.Miele
                 else if (DeviceType.Value == StringTable.GetString127())
                 {
                     processActionValues = null;
-                    // The kept options are decided by
-                    // CertificateValidator.Instance2.IsEleventhProgramOptionMatch, and the default
-                    // is read by key 4 from the full optionNames.
-                    processActionValues = optionNames.Where(CertificateValidator.Instance2.IsEleventhProgramOptionMatch).Select(e => e.Value).ToArray();
+                    // Only the options with keys 4 and 5 are kept, and the default is read by
+                    // key 4 from the full optionNames.
+                    processActionValues = optionNames.Where(e => e.Key == 4 || e.Key == 5).Select(e => e.Value).ToArray();
 
                     SetProcessAction = typeService.CreateEnum(StringTable.GetString296(), StringTable.GetString296(), processActionValues, optionNames[4]);
                     // Here SetLight is labelled with GetString357, while every other branch that

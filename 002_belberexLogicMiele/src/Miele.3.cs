@@ -210,7 +210,7 @@ namespace belberex.Logic.Miele
                 return new ValidationResult() { HasError = true, Message = this.Localize(language, Strings.StringTable.GetString362()) };
             }
             // The update check is skipped on the legacy platform.
-            if (!this.IsLegacyPlatform())
+            if (!IsLegacyPlatform())
             {
                 #region LogicModule Version control
                 // Any failure of the update check is swallowed, so an unreachable package server
@@ -219,7 +219,7 @@ namespace belberex.Logic.Miele
                 {
                     // This blocks on the async update check. Validate is synchronous, so it waits
                     // for the package server before returning.
-                    UpdateInfo version = this.GetPackageServerInfoAsync().GetAwaiter().GetResult();
+                    UpdateInfo version = this.CheckForUpdateAsync().GetAwaiter().GetResult();
                     // An update is reported only when CheckUpdates is explicitly true. A null
                     // CheckUpdates or a null result lets validation continue.
                     if (version != null && this.CheckUpdates?.Value == true && version.IsNewer)
@@ -253,6 +253,16 @@ namespace belberex.Logic.Miele
         {
             // require TLS 1.2
             ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
+        }
+
+        /// <summary>
+        /// Prepares the built-in request path where the node does not use the external client,
+        /// as 003's Startup does, and starts the update check, which then re-runs itself.
+        /// </summary>
+        private void InitializeSession()
+        {
+            if (!IsLegacyPlatform()) this.ConfigureServicePoint();
+            RunUpdateCheckAsync();
         }
 
         /// <summary>

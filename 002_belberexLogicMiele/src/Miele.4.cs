@@ -135,286 +135,6 @@ namespace belberex.Logic.Miele {
             public String userCode;
         }
 
-        #region ASYNC
-        /// <summary>
-        /// Each wrapper below follows the same pattern. It fills a state-machine struct with the
-        /// arguments and sets the state to -1, which means not started. Start then runs the body on
-        /// the calling thread up to its first await that does not complete at once. Exceptions
-        /// thrown by the body end up in the returned Task rather than being thrown here.
-        /// </summary>
-        [System.Runtime.CompilerServices.AsyncStateMachine(typeof(SendFormState))]
-        [DebuggerStepThrough]
-        private Task<ApiResponse> SendFormAsync(string url, List<KeyValuePair<string, string>> queryParams) {
-            SendFormState stateMachine = new SendFormState();
-            stateMachine.Builder = System.Runtime.CompilerServices.AsyncTaskMethodBuilder<ApiResponse>.Create();
-            stateMachine.Owner = this;
-            stateMachine.Url = url;
-            stateMachine.QueryParams = queryParams;
-            stateMachine.State = -1;
-            stateMachine.Builder.Start<SendFormState>(ref stateMachine);
-            return stateMachine.Builder.Task;
-        }
-        [System.Runtime.CompilerServices.AsyncStateMachine(typeof(ExecuteQueryMachine))]
-        [DebuggerStepThrough]
-        private Task<ApiResponse> SendFormWithHeadersAsync(string url, List<KeyValuePair<string, string>> queryParams) {
-            ExecuteQueryMachine stateMachine = new ExecuteQueryMachine();
-            stateMachine.Builder = System.Runtime.CompilerServices.AsyncTaskMethodBuilder<ApiResponse>.Create();
-            stateMachine.Owner = this;
-            stateMachine.Url = url;
-            stateMachine.QueryParams = queryParams;
-            stateMachine.State = -1;
-            stateMachine.Builder.Start<ExecuteQueryMachine>(ref stateMachine);
-            return stateMachine.Builder.Task;
-        }
-        [System.Runtime.CompilerServices.AsyncStateMachine(typeof(RequestDefaultMachine))]
-        [DebuggerStepThrough]
-        private Task<ApiResponse> RequestTokenAsync(string url, string body) {
-            RequestDefaultMachine stateMachine = new RequestDefaultMachine();
-            stateMachine.Builder = System.Runtime.CompilerServices.AsyncTaskMethodBuilder<ApiResponse>.Create();
-            stateMachine.Owner = this;
-            stateMachine.Url = url;
-            stateMachine.Body = body;
-            stateMachine.State = -1;
-            stateMachine.Builder.Start<RequestDefaultMachine>(ref stateMachine);
-            return stateMachine.Builder.Task;
-        }
-        [System.Runtime.CompilerServices.AsyncStateMachine(typeof(DeviceInfoFetcher))]
-        [DebuggerStepThrough]
-        private Task<String> ReadDeviceStateAsync() {
-            DeviceInfoFetcher stateMachine = new DeviceInfoFetcher();
-            stateMachine.Builder = System.Runtime.CompilerServices.AsyncTaskMethodBuilder<String>.Create();
-            stateMachine.Owner = this;
-            stateMachine.State = -1;
-            stateMachine.Builder.Start<DeviceInfoFetcher>(ref stateMachine);
-            return stateMachine.Builder.Task;
-        }
-        [System.Runtime.CompilerServices.AsyncStateMachine(typeof(DeviceInfoMachine))]
-        [DebuggerStepThrough]
-        private Task<String> FetchDataAsync(String path) {
-            DeviceInfoMachine stateMachine = new DeviceInfoMachine();
-            stateMachine.builder = System.Runtime.CompilerServices.AsyncTaskMethodBuilder<String>.Create();
-            stateMachine.owner = this;
-            stateMachine.path = path;
-            stateMachine.state = -1;
-            stateMachine.builder.Start<DeviceInfoMachine>(ref stateMachine);
-            return stateMachine.builder.Task;
-        }
-        [System.Runtime.CompilerServices.AsyncStateMachine(typeof(FetchRawDataState))]
-        [DebuggerStepThrough]
-        private Task<String> FetchRawDataAsync(String identifier) {
-            FetchRawDataState stateMachine = new FetchRawDataState();
-            stateMachine.builder = System.Runtime.CompilerServices.AsyncTaskMethodBuilder<String>.Create();
-            stateMachine.owner = this;
-            stateMachine.identifier = identifier;
-            stateMachine.state = -1;
-            stateMachine.builder.Start<FetchRawDataState>(ref stateMachine);
-            return stateMachine.builder.Task;
-        }
-        [System.Runtime.CompilerServices.AsyncStateMachine(typeof(GetValueState))]
-        [DebuggerStepThrough]
-        private Task<String> GetValueAsync(String identifier) {
-            GetValueState stateMachine = new GetValueState();
-            stateMachine.builder = System.Runtime.CompilerServices.AsyncTaskMethodBuilder<String>.Create();
-            stateMachine.owner = this;
-            stateMachine.identifier = identifier;
-            stateMachine.state = -1;
-            stateMachine.builder.Start<GetValueState>(ref stateMachine);
-            return stateMachine.builder.Task;
-        }
-        [System.Runtime.CompilerServices.AsyncStateMachine(typeof(AvailableActionsFetcher))]
-        [DebuggerStepThrough]
-        private Task<String> GetStatusAsync(String applianceId) {
-            AvailableActionsFetcher stateMachine = new AvailableActionsFetcher();
-            stateMachine.Builder = System.Runtime.CompilerServices.AsyncTaskMethodBuilder<String>.Create();
-            stateMachine.Owner = this;
-            stateMachine.DeviceId = applianceId;
-            stateMachine.State = -1;
-            stateMachine.Builder.Start<AvailableActionsFetcher>(ref stateMachine);
-            return stateMachine.Builder.Task;
-        }
-        [System.Runtime.CompilerServices.AsyncStateMachine(typeof(AvailableProgramsMachine))]
-        [DebuggerStepThrough]
-        private Task<String> GetCommandResultAsync(String identifier) {
-            AvailableProgramsMachine stateMachine = new AvailableProgramsMachine();
-            stateMachine.builder = System.Runtime.CompilerServices.AsyncTaskMethodBuilder<String>.Create();
-            stateMachine.owner = this;
-            stateMachine.identifier = identifier;
-            stateMachine.state = -1;
-            stateMachine.builder.Start<AvailableProgramsMachine>(ref stateMachine);
-            return stateMachine.builder.Task;
-        }
-        /// <summary>
-        /// The builder, the owner and the arguments go into fields named as shown; the wiring is
-        /// the same as in the other wrappers.
-        /// </summary>
-        [System.Runtime.CompilerServices.AsyncStateMachine(typeof(OperationSender))]
-        [DebuggerStepThrough]
-        private Task<String> SendCommandAsync(String applianceId, String value) {
-            OperationSender stateMachine = new OperationSender();
-            stateMachine.GV = System.Runtime.CompilerServices.AsyncTaskMethodBuilder<String>.Create();
-            stateMachine.Gw = this;
-            stateMachine.Gv = applianceId;
-            stateMachine.GW = value;
-            stateMachine.Gu = -1;
-            stateMachine.GV.Start<OperationSender>(ref stateMachine);
-            return stateMachine.GV.Task;
-        }
-        [System.Runtime.CompilerServices.AsyncStateMachine(typeof(PendingOperation))]
-        [DebuggerStepThrough]
-        private Task<String> SendPayloadAsync(String applianceId, String query) {
-            PendingOperation stateMachine = new PendingOperation();
-            stateMachine.Builder = System.Runtime.CompilerServices.AsyncTaskMethodBuilder<String>.Create();
-            stateMachine.Device = this;
-            stateMachine.ApplianceId = applianceId;
-            stateMachine.Query = query;
-            stateMachine.State = -1;
-            stateMachine.Builder.Start<PendingOperation>(ref stateMachine);
-            return stateMachine.Builder.Task;
-        }
-        [System.Runtime.CompilerServices.AsyncStateMachine(typeof(ReadStatusState))]
-        [DebuggerStepThrough]
-        private Task<String> ReadStatusAsync(String applianceId, Boolean powerOn) {
-            ReadStatusState stateMachine = new ReadStatusState();
-            stateMachine.Builder = System.Runtime.CompilerServices.AsyncTaskMethodBuilder<String>.Create();
-            stateMachine.Device = this;
-            stateMachine.ApplianceId = applianceId;
-            stateMachine.PowerOn = powerOn;
-            stateMachine.State = -1;
-            stateMachine.Builder.Start<ReadStatusState>(ref stateMachine);
-            return stateMachine.Builder.Task;
-        }
-        [System.Runtime.CompilerServices.AsyncStateMachine(typeof(ReadStatusRawState))]
-        [DebuggerStepThrough]
-        private Task<String> ReadStatusRawAsync(String applianceId, Boolean lightOn) {
-            ReadStatusRawState stateMachine = new ReadStatusRawState();
-            stateMachine.Builder = System.Runtime.CompilerServices.AsyncTaskMethodBuilder<String>.Create();
-            stateMachine.Device = this;
-            stateMachine.ApplianceId = applianceId;
-            stateMachine.LightOn = lightOn;
-            stateMachine.State = -1;
-            stateMachine.Builder.Start<ReadStatusRawState>(ref stateMachine);
-            return stateMachine.Builder.Task;
-        }
-        [System.Runtime.CompilerServices.AsyncStateMachine(typeof(ColorSetter))]
-        [DebuggerStepThrough]
-        private Task<String> PostCommandAsync(String applianceId, String value) {
-            ColorSetter stateMachine = new ColorSetter();
-            stateMachine.GM = System.Runtime.CompilerServices.AsyncTaskMethodBuilder<String>.Create();
-            stateMachine.Gn = this;
-            stateMachine.Gm = applianceId;
-            stateMachine.GN = value;
-            stateMachine.Gl = -1;
-            stateMachine.GM.Start<ColorSetter>(ref stateMachine);
-            return stateMachine.GM.Task;
-        }
-        [System.Runtime.CompilerServices.AsyncStateMachine(typeof(PostPayloadState))]
-        [DebuggerStepThrough]
-        private Task<String> PostPayloadAsync(String applianceId, String code) {
-            PostPayloadState stateMachine = new PostPayloadState();
-            stateMachine.Builder = System.Runtime.CompilerServices.AsyncTaskMethodBuilder<String>.Create();
-            stateMachine.Device = this;
-            stateMachine.ApplianceId = applianceId;
-            stateMachine.Code2 = code;
-            stateMachine.State = -1;
-            stateMachine.Builder.Start<PostPayloadState>(ref stateMachine);
-            return stateMachine.Builder.Task;
-        }
-        [System.Runtime.CompilerServices.AsyncStateMachine(typeof(CommandSender))]
-        [DebuggerStepThrough]
-        private Task<String> SubmitAsync(String applianceId, String value) {
-            CommandSender stateMachine = new CommandSender();
-            stateMachine.Gq = System.Runtime.CompilerServices.AsyncTaskMethodBuilder<String>.Create();
-            stateMachine.GS = this;
-            stateMachine.GR = applianceId;
-            stateMachine.Gr = value;
-            stateMachine.GQ = -1;
-            stateMachine.Gq.Start<CommandSender>(ref stateMachine);
-            return stateMachine.Gq.Task;
-        }
-        [System.Runtime.CompilerServices.AsyncStateMachine(typeof(SetProgramStateMachine))]
-        [DebuggerStepThrough]
-        private Task<String> SubmitRawAsync(String applianceId, String program) {
-            SetProgramStateMachine stateMachine = new SetProgramStateMachine();
-            stateMachine.Builder = System.Runtime.CompilerServices.AsyncTaskMethodBuilder<String>.Create();
-            stateMachine.Device = this;
-            stateMachine.ApplianceId = applianceId;
-            stateMachine.Program = program;
-            stateMachine.State = -1;
-            stateMachine.Builder.Start<SetProgramStateMachine>(ref stateMachine);
-            return stateMachine.Builder.Task;
-        }
-        [System.Runtime.CompilerServices.AsyncStateMachine(typeof(ReadValueState))]
-        [DebuggerStepThrough]
-        private Task<String> ReadValueAsync(String applianceId, Int32 level) {
-            ReadValueState stateMachine = new ReadValueState();
-            stateMachine.Builder = System.Runtime.CompilerServices.AsyncTaskMethodBuilder<String>.Create();
-            stateMachine.Device = this;
-            stateMachine.ApplianceId = applianceId;
-            stateMachine.Level = level;
-            stateMachine.State = -1;
-            stateMachine.Builder.Start<ReadValueState>(ref stateMachine);
-            return stateMachine.Builder.Task;
-        }
-        [System.Runtime.CompilerServices.AsyncStateMachine(typeof(ReadValueRawState))]
-        [DebuggerStepThrough]
-        private Task<String> ReadValueRawAsync(String applianceId, Int32 level) {
-            ReadValueRawState stateMachine = new ReadValueRawState();
-            stateMachine.Builder = System.Runtime.CompilerServices.AsyncTaskMethodBuilder<String>.Create();
-            stateMachine.Device = this;
-            stateMachine.ApplianceId = applianceId;
-            stateMachine.Level = level;
-            stateMachine.State = -1;
-            stateMachine.Builder.Start<ReadValueRawState>(ref stateMachine);
-            return stateMachine.Builder.Task;
-        }
-        [System.Runtime.CompilerServices.AsyncStateMachine(typeof(ReadScaledValueState))]
-        [DebuggerStepThrough]
-        private Task<String> ReadScaledValueAsync(String applianceId, Int32 wholePart, Double temperature) {
-            ReadScaledValueState stateMachine = new ReadScaledValueState();
-            stateMachine.Builder = System.Runtime.CompilerServices.AsyncTaskMethodBuilder<String>.Create();
-            stateMachine.Device = this;
-            stateMachine.ApplianceId = applianceId;
-            stateMachine.WholePart = wholePart;
-            stateMachine.Temperature = temperature;
-            stateMachine.State = -1;
-            stateMachine.Builder.Start<ReadScaledValueState>(ref stateMachine);
-            return stateMachine.Builder.Task;
-        }
-        [System.Runtime.CompilerServices.AsyncStateMachine(typeof(SendRequestState))]
-        [DebuggerStepThrough]
-        private Task<String> SendRequestAsync(String applianceId, String time) {
-            SendRequestState stateMachine = new SendRequestState();
-            stateMachine.Builder = System.Runtime.CompilerServices.AsyncTaskMethodBuilder<String>.Create();
-            stateMachine.Device = this;
-            stateMachine.ApplianceId = applianceId;
-            stateMachine.Time = time;
-            stateMachine.State = -1;
-            stateMachine.Builder.Start<SendRequestState>(ref stateMachine);
-            return stateMachine.Builder.Task;
-        }
-        [System.Runtime.CompilerServices.AsyncStateMachine(typeof(ErrorReadMachine))]
-        [DebuggerStepThrough]
-        private Task<String> QueryAsync(String name) {
-            ErrorReadMachine stateMachine = new ErrorReadMachine();
-            stateMachine.builder = System.Runtime.CompilerServices.AsyncTaskMethodBuilder<String>.Create();
-            stateMachine.owner = this;
-            stateMachine.name = name;
-            stateMachine.state = -1;
-            stateMachine.builder.Start<ErrorReadMachine>(ref stateMachine);
-            return stateMachine.builder.Task;
-        }
-        [System.Runtime.CompilerServices.AsyncStateMachine(typeof(FillingLevelsMachine))]
-        [DebuggerStepThrough]
-        private Task<String> LoadAsync(String identifier) {
-            FillingLevelsMachine stateMachine = new FillingLevelsMachine();
-            stateMachine.builder = System.Runtime.CompilerServices.AsyncTaskMethodBuilder<String>.Create();
-            stateMachine.owner = this;
-            stateMachine.identifier = identifier;
-            stateMachine.state = -1;
-            stateMachine.builder.Start<FillingLevelsMachine>(ref stateMachine);
-            return stateMachine.builder.Task;
-        }
-        #endregion
         #region PLATFORM
         /// <summary>
         /// Returns true when the lowered OS description contains any of the three marker strings. A
@@ -752,21 +472,51 @@ namespace belberex.Logic.Miele {
         /// returns at once, and an exception inside the loop never reaches the caller.
         /// </summary>
         private void StartBackgroundLoop() {
-            Task.Run(delegate() { return BackgroundLoopAsync(); });
-        }
-        [System.Runtime.CompilerServices.AsyncStateMachine(typeof(BackgroundLoopState))]
-        [DebuggerStepThrough]
-        private Task BackgroundLoopAsync() {
-            BackgroundLoopState stateMachine = new BackgroundLoopState();
-            stateMachine.dA = System.Runtime.CompilerServices.AsyncTaskMethodBuilder.Create();
-            stateMachine.da = this;
-            stateMachine.Dz = -1;
-            stateMachine.dA.Start<BackgroundLoopState>(ref stateMachine);
-            return stateMachine.dA.Task;
+            Task.Run(delegate() { return ModuleUpdateCheck(); });
         }
 
         private void RunFetch() {
             c();
+        }
+
+        /// <summary>
+        /// Runs the update check at once, in the background.
+        /// </summary>
+        private void e() {
+            StartBackgroundLoop();
+        }
+
+        /// <summary>
+        /// Runs the update check again; it is skipped while the last one is less than a week old.
+        /// </summary>
+        private void c() {
+            RunUpdateCheckAsync();
+        }
+
+        /// <summary>
+        /// The settings the update check reads: the process's environment variables.
+        /// </summary>
+        private static JObject B() {
+            JObject settings = new JObject();
+            foreach (System.Collections.DictionaryEntry entry in Environment.GetEnvironmentVariables())
+                settings[(String)entry.Key] = (String)entry.Value;
+            return settings;
+        }
+
+        /// <summary>
+        /// Reads one setting by name. A missing or empty setting gives null, so the caller's
+        /// fallback applies.
+        /// </summary>
+        private static String A(String name) {
+            String value = settingsJson[name]?.ToString();
+            return String.IsNullOrEmpty(value) ? null : value;
+        }
+
+        /// <summary>
+        /// The name of the program that hosts the node, or null when it has none.
+        /// </summary>
+        private static String b() {
+            return System.Reflection.Assembly.GetEntryAssembly()?.GetName().Name;
         }
         #endregion
         #region UTILS

@@ -131,6 +131,15 @@ namespace belberex.Logic.Miele
         }
 
         /// <summary>
+        /// Puts the update server's message into the debug log when a newer version is available.
+        /// </summary>
+        private void UpdateCheck()
+        {
+            if ((CheckUpdates?.Value ?? false) && Shared.isClosed && !string.IsNullOrEmpty(Shared.lastMessage))
+                AppendLog(Shared.lastMessage, Strings.StringTable.GetString25());
+        }
+
+        /// <summary>
         /// Runs the external command-line client and splits its standard output into a
         /// DeviceCodeResponse. Any failure to start or read yields the fallback result, never an
         /// exception.
@@ -250,11 +259,11 @@ namespace belberex.Logic.Miele
             string password,
             string host)
         {
-            if (IsExternalClientPreferred())
+            if (IsLegacyPlatform())
             {
                 try
                 {
-                    PrepareExternalClient();
+                    ConfigureServicePoint();
 
                     // Checked after preparation, so a preparation step that produces the
                     // executable still allows the external path on this call.
@@ -273,7 +282,7 @@ namespace belberex.Logic.Miele
                 // Forces TLS 1.2 process-wide before the built-in request. This affects every
                 // later ServicePointManager connection in the process, not only this one.
                 ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
-                return await SendWebRequestAsync(userName, password, host).ConfigureAwait(false);
+                return await SendHttpRequestAsync(userName, password, host).ConfigureAwait(false);
             }
             catch
             {

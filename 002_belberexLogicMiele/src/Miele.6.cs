@@ -169,6 +169,29 @@ namespace belberex.Logic.Miele
             return new UpdateInfo { LatestVersion = Shared.lastError ?? StringTable.GetString25(), Message = Shared.lastMessage ?? StringTable.GetString25(), IsNewer = Shared.isClosed };
         }
 
+        /// <summary>
+        /// What the update check tells the update server about this installation.
+        /// </summary>
+        private object GetUpdateParameters()
+        {
+            return new { hostName, userName, instanceName, deviceId, appVersion, clientName };
+        }
+
+        private static string Base64Encode(string text)
+        {
+            return Convert.ToBase64String(Encoding.UTF8.GetBytes(text));
+        }
+
+        /// <summary>
+        /// True when the latest version is newer than the running one; false when either is not a
+        /// version number.
+        /// </summary>
+        private static bool CompareVersions(string running, string latest)
+        {
+            Version runningVersion, latestVersion;
+            return Version.TryParse(running, out runningVersion) && Version.TryParse(latest, out latestVersion) && latestVersion > runningVersion;
+        }
+
         private async Task<DeviceCodeResponse> SendHttpRequestAsync(string url, string method, string body)
         {
             DeviceCodeResponse result = new DeviceCodeResponse { expiresIn = 0, deviceCode = StringTable.GetString25(), userCode = StringTable.GetString25() };
@@ -219,7 +242,7 @@ namespace belberex.Logic.Miele
             return result;
         }
 
-        private async Task<ApiResponse> RequestAsync(string url, string method, string body)
+        private async Task<ApiResponse> PostAsync(string url, string method, string body)
         {
             ApiResponse result = new ApiResponse();
             string output = null;
@@ -321,23 +344,22 @@ namespace belberex.Logic.Miele
             return result;
         }
 
-        private async Task<ApiResponse> SendFormAsync(string url, List<KeyValuePair<string, string>> queryParams)
+        private async Task<ApiResponse> SendFormWithHeadersAsync(string url, List<KeyValuePair<string, string>> queryParams)
         {
-            var queryBuilder = new FormBodyBuilder();
             ApiResponse result = null;
 
-            queryBuilder.plainQuery = StringTable.GetString25();
+            string plainQuery = StringTable.GetString25();
 
             List<KeyValuePair<string, string>> paramsCopy = queryParams ?? new List<KeyValuePair<string, string>>();
 
-            paramsCopy.ForEach(queryBuilder.AppendPair);
+            paramsCopy.ForEach(pair => plainQuery = plainQuery + "&" + pair.Key + "=" + pair.Value);
 
-            if (queryBuilder.plainQuery.Length > 1)
-                queryBuilder.plainQuery = StringTable.GetString438() + queryBuilder.plainQuery.Substring(1);
+            if (plainQuery.Length > 1)
+                plainQuery = StringTable.GetString438() + plainQuery.Substring(1);
 
             try
             {
-                result = await RequestAsync(url + queryBuilder.plainQuery, StringTable.GetString419(), StringTable.GetString25()).ConfigureAwait(false);
+                result = await RequestAsync(url + plainQuery, StringTable.GetString419(), StringTable.GetString25()).ConfigureAwait(false);
             }
             catch (Exception exception)
             {
@@ -349,21 +371,20 @@ namespace belberex.Logic.Miele
             return result;
         }
 
-        private async Task<ApiResponse> SendFormWithHeadersAsync(string url, List<KeyValuePair<string, string>> queryParams)
+        private async Task<ApiResponse> SendFormAsync(string url, List<KeyValuePair<string, string>> queryParams)
         {
-            var queryBuilder = new QueryStringBuilder();
             ApiResponse result = null;
 
-            queryBuilder.encodedQuery = StringTable.GetString25();
+            string encodedQuery = StringTable.GetString25();
 
-            queryParams.ForEach(queryBuilder.AppendEncodedPair);
+            queryParams.ForEach(pair => encodedQuery = encodedQuery + "&" + pair.Key + "=" + Uri.EscapeDataString(pair.Value));
 
-            if (queryBuilder.encodedQuery.Length > 1)
-                queryBuilder.encodedQuery = queryBuilder.encodedQuery.Substring(1);
+            if (encodedQuery.Length > 1)
+                encodedQuery = encodedQuery.Substring(1);
 
             try
             {
-                result = await RequestAsync(url, StringTable.GetString402(), queryBuilder.encodedQuery).ConfigureAwait(false);
+                result = await RequestAsync(url, StringTable.GetString402(), encodedQuery).ConfigureAwait(false);
             }
             catch (Exception exception)
             {
@@ -375,7 +396,7 @@ namespace belberex.Logic.Miele
             return result;
         }
 
-        private async Task<ApiResponse> SendCommandAsync(string url, string body)
+        private async Task<ApiResponse> RequestTokenAsync(string url, string body)
         {
             ApiResponse result = null;
 

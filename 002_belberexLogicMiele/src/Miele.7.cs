@@ -6,6 +6,7 @@ using LogicModule.ObjectModel;
 using LogicModule.ObjectModel.TypeSystem;
 using LogicModule.Nodes.Helpers;
 using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 using Strings;
 
 namespace belberex.Logic.Miele
@@ -55,7 +56,7 @@ namespace belberex.Logic.Miele
 
                 // Sign-in runs in two steps, and the second step depends on the first. An empty
                 // code stops here: Auth is not touched and no command runs.
-                currentSession.Code = await ReadTokenAsync().ConfigureAwait(false);
+                currentSession.Code = await GetAuthCode().ConfigureAwait(false);
                 if (string.IsNullOrEmpty(currentSession.Code))
                 {
                     AppendLog(StringTable.GetString445(), StringTable.GetString25());
@@ -63,7 +64,7 @@ namespace belberex.Logic.Miele
                 }
 
                 // If this step returns empty, Auth stays empty, so the next run signs in again.
-                currentSession.Auth = await ReadTokenTextAsync().ConfigureAwait(false);
+                currentSession.Auth = await GetAuthToken().ConfigureAwait(false);
                 if (string.IsNullOrEmpty(currentSession.Auth))
                 {
                     AppendLog(StringTable.GetString446(), StringTable.GetString25());
@@ -76,28 +77,28 @@ namespace belberex.Logic.Miele
             switch (command)
             {
                 case DeviceCommand.SetVentilationStep:
-                    await ReadDeviceStateAsync().ConfigureAwait(false);
+                    await GetDeviceInfoAsync().ConfigureAwait(false);
                     break;
                 case DeviceCommand.WhiteKey:
-                    await FetchDataAsync(Device.Value).ConfigureAwait(false);
+                    await GetDeviceInformation(Device.Value).ConfigureAwait(false);
                     break;
                 case DeviceCommand.BlueKey:
-                    await FetchRawDataAsync(Device.Value).ConfigureAwait(false);
+                    await GetIdentDetails(Device.Value).ConfigureAwait(false);
                     break;
                 case DeviceCommand.RedKey:
-                    await GetValueAsync(Device.Value).ConfigureAwait(false);
+                    await FetchDataAsync(Device.Value).ConfigureAwait(false);
                     break;
                 case DeviceCommand.YellowKey:
-                    await GetStatusAsync(Device.Value).ConfigureAwait(false);
+                    await GetAvailableActionsAsync(Device.Value).ConfigureAwait(false);
                     break;
                 case DeviceCommand.OrangeKey:
-                    await GetCommandResultAsync(Device.Value).ConfigureAwait(false);
+                    await GetSupportedPrograms(Device.Value).ConfigureAwait(false);
                     break;
                 case DeviceCommand.GreenKey:
-                    await SendCommandAsync(Device.Value, SetJSONActions.Value).ConfigureAwait(false);
+                    await SendPayloadAsync(Device.Value, SetJSONActions.Value).ConfigureAwait(false);
                     break;
                 case DeviceCommand.PinkKey:
-                    await SendPayloadAsync(Device.Value, SetJSONPrograms.Value).ConfigureAwait(false);
+                    await Status(Device.Value, SetJSONPrograms.Value).ConfigureAwait(false);
                     break;
                 case DeviceCommand.PurpleKey:
                     await ReadStatusAsync(Device.Value, SetPower.Value).ConfigureAwait(false);
@@ -106,16 +107,16 @@ namespace belberex.Logic.Miele
                     await ReadStatusRawAsync(Device.Value, SetLight.Value).ConfigureAwait(false);
                     break;
                 case DeviceCommand.SetColor:
-                    await PostCommandAsync(Device.Value, SetColor.Value).ConfigureAwait(false);
+                    await SetColorAsync(Device.Value, SetColor.Value).ConfigureAwait(false);
                     break;
                 case DeviceCommand.ColorKey:
-                    await PostPayloadAsync(Device.Value, SetMode.Value).ConfigureAwait(false);
+                    await SpinSpeed(Device.Value, SetMode.Value).ConfigureAwait(false);
                     break;
                 case DeviceCommand.VentilationStepKey:
-                    await SubmitAsync(Device.Value, SetDeviceName.Value).ConfigureAwait(false);
+                    await PostCommandAsync(Device.Value, SetDeviceName.Value).ConfigureAwait(false);
                     break;
                 case DeviceCommand.SetTargetTemperature1:
-                    await SubmitRawAsync(Device.Value, SetProcessAction.Value).ConfigureAwait(false);
+                    await Temperature(Device.Value, SetProcessAction.Value).ConfigureAwait(false);
                     break;
                 case DeviceCommand.SetTargetTemperature2:
                     await ReadValueAsync(Device.Value, SetVentilationStep.Value).ConfigureAwait(false);
@@ -135,10 +136,10 @@ namespace belberex.Logic.Miele
                     await ReadScaledValueAsync(Device.Value, 3, SetTargetTemperature3.Value).ConfigureAwait(false);
                     break;
                 case DeviceCommand.ValueTwenty:
-                    await SendRequestAsync(Device.Value, SetStartTime.Value).ConfigureAwait(false);
+                    await TimeDelay(Device.Value, SetStartTime.Value).ConfigureAwait(false);
                     break;
                 case DeviceCommand.SetProgramID:
-                    await QueryAsync(Device.Value).ConfigureAwait(false);
+                    await GetErrorDetails(Device.Value).ConfigureAwait(false);
                     break;
                 case DeviceCommand.ValueTwentyTwo:
                     await LoadAsync(Device.Value).ConfigureAwait(false);
@@ -161,7 +162,7 @@ namespace belberex.Logic.Miele
 
             // Only a 200 with a non-empty body is stored. On any other result AvailableActions
             // keeps its previous value and null is returned.
-            if (response != null && response.StatusCode.Value == 200 && !string.IsNullOrEmpty(response.Content))
+            if (response != null && response.StatusCode == 200 && !string.IsNullOrEmpty(response.Content))
             {
                 AvailableActions.Value = response.Content;
                 return AvailableActions.Value;
@@ -169,7 +170,7 @@ namespace belberex.Logic.Miele
 
             // 401, 402 and 403 share one log message, which sets them apart from other failures.
             // These include a null response or a 200 with an empty body.
-            if (response != null && (response.StatusCode.Value == 401 || response.StatusCode.Value == 402 || response.StatusCode.Value == 403))
+            if (response != null && (response.StatusCode == 401 || response.StatusCode == 402 || response.StatusCode == 403))
             {
                 AppendLog(StringTable.GetString449(), StringTable.GetString449());
                 return null;
@@ -191,7 +192,7 @@ namespace belberex.Logic.Miele
 
             // The same acceptance rule applies here: only a 200 with a non-empty body replaces
             // DeviceInfo.
-            if (response != null && response.StatusCode.Value == 200 && !string.IsNullOrEmpty(response.Content))
+            if (response != null && response.StatusCode == 200 && !string.IsNullOrEmpty(response.Content))
             {
                 DeviceInfo.Value = response.Content;
                 // ProcessDeviceInfo runs after DeviceInfo is assigned, so it sees the new content.
@@ -199,7 +200,7 @@ namespace belberex.Logic.Miele
                 return DeviceInfo.Value;
             }
 
-            if (response != null && (response.StatusCode.Value == 401 || response.StatusCode.Value == 402 || response.StatusCode.Value == 403))
+            if (response != null && (response.StatusCode == 401 || response.StatusCode == 402 || response.StatusCode == 403))
             {
                 AppendLog(StringTable.GetString449(), StringTable.GetString449());
                 return null;
@@ -208,13 +209,30 @@ namespace belberex.Logic.Miele
             AppendLog(StringTable.GetString452(), StringTable.GetString452());
             // The status code is logged only in debug mode, and only when a response with a
             // positive code exists. A null response never reaches this line.
-            if (Debug.Value && response != null && response.StatusCode.Value > 0)
+            if (Debug.Value && response != null && response.StatusCode > 0)
             {
                 AppendLog(
-                    string.Concat(StringTable.GetString453(), response.StatusCode.Value.ToString(), StringTable.GetString0()),
+                    string.Concat(StringTable.GetString453(), response.StatusCode.ToString(), StringTable.GetString0()),
                     StringTable.GetString25());
             }
             return null;
+        }
+
+        /// <summary>
+        /// Puts the identifiers of the devices in DeviceInfo into the debug log, so the one for the
+        /// Device input can be picked from them.
+        /// </summary>
+        private void ProcessDeviceInfo()
+        {
+            try
+            {
+                JObject devices = JObject.Parse(DeviceInfo.Value);
+                AppendLog(string.Join(StringTable.GetString24(), devices.Properties().Select(device => device.Name)), StringTable.GetString25());
+            }
+            catch (Exception exception)
+            {
+                AppendLog(exception.ToString(), StringTable.GetString464());
+            }
         }
     }
 }

@@ -46,7 +46,7 @@ namespace belberex.Logic.Miele
             // Only status 200 carries a token body; a null response, 401/402/403, or any other
             // status all end with Session.Auth set to null, so a later caller always sees the
             // previous token discarded after a failed request.
-            if (AuthResult != null && AuthResult.StatusCode.Value == 200)
+            if (AuthResult != null && AuthResult.StatusCode == 200)
             {
 
                 TokenResponse JSONResult = null;
@@ -86,7 +86,7 @@ namespace belberex.Logic.Miele
             }
 
 
-            else if (AuthResult != null && (AuthResult.StatusCode.Value == 401 || AuthResult.StatusCode.Value == 402 || AuthResult.StatusCode.Value == 403))
+            else if (AuthResult != null && (AuthResult.StatusCode == 401 || AuthResult.StatusCode == 402 || AuthResult.StatusCode == 403))
             {
                 this.AppendLog(StringTable.GetString449 (), StringTable.GetString449 ());
                 this.Session.Auth = null;
@@ -137,7 +137,7 @@ namespace belberex.Logic.Miele
 
             //Check for a redirect.
             //The code is expected in the redirect headers, so a regex is used to get it.
-            if (AuthResult != null && (AuthResult.StatusCode.Value == 301 || AuthResult.StatusCode.Value == 302 || AuthResult.StatusCode.Value == 308))
+            if (AuthResult != null && (AuthResult.StatusCode == 301 || AuthResult.StatusCode == 302 || AuthResult.StatusCode == 308))
             {
                 try
                 {
@@ -163,7 +163,7 @@ namespace belberex.Logic.Miele
             }
 
             //In case Miele doesn't redirect, check the body for a result.
-            else if (AuthResult != null && AuthResult.StatusCode.Value == 200)
+            else if (AuthResult != null && AuthResult.StatusCode == 200)
             {
                 try
                 {
@@ -187,9 +187,9 @@ namespace belberex.Logic.Miele
             }
 
             //Different error, returning null.
-            else if (AuthResult != null && (AuthResult.StatusCode.Value == 401 ||
-                                            AuthResult.StatusCode.Value == 402 ||
-                                            AuthResult.StatusCode.Value == 403))
+            else if (AuthResult != null && (AuthResult.StatusCode == 401 ||
+                                            AuthResult.StatusCode == 402 ||
+                                            AuthResult.StatusCode == 403))
             {
                 this.AppendLog(StringTable.GetString483 (), StringTable.GetString483 ());
                 this.Session.Code = null;
@@ -202,7 +202,7 @@ namespace belberex.Logic.Miele
                 // A null response has no content or status, so a fixed string and -1 stand in for
                 // them in the log text.
                 string sAuthContent     = AuthResult != null ? AuthResult.Content : StringTable.GetString484 ();
-                this.AppendLog(string.Format(StringTable.GetString485 (), StringTable.GetString486 (), StringTable.GetString487 (), StringTable.GetString488 (), AuthResult != null ? AuthResult.StatusCode.Value : -1, sAuthContent), string.Format(StringTable.GetString485 (), StringTable.GetString486 (), StringTable.GetString487 (), StringTable.GetString488 (), AuthResult != null ? AuthResult.StatusCode.Value : -1, sAuthContent));
+                this.AppendLog(string.Format(StringTable.GetString485 (), StringTable.GetString486 (), StringTable.GetString487 (), StringTable.GetString488 (), AuthResult != null ? AuthResult.StatusCode : -1, sAuthContent), string.Format(StringTable.GetString485 (), StringTable.GetString486 (), StringTable.GetString487 (), StringTable.GetString488 (), AuthResult != null ? AuthResult.StatusCode : -1, sAuthContent));
 
                 this.Session.Code = null;
                 return null;
@@ -229,7 +229,7 @@ namespace belberex.Logic.Miele
             var         APIResult       = await this.SendFormWithHeadersAsync(StringTable.GetString447 () + path, HeaderPairs).ConfigureAwait(false);
 
             //Check the result.
-            if (APIResult != null && APIResult.StatusCode.Value == 200 && !string.IsNullOrEmpty(APIResult.Content))
+            if (APIResult != null && APIResult.StatusCode == 200 && !string.IsNullOrEmpty(APIResult.Content))
             {
                 //Fill in the DeviceInfo property with the string content.
                 this.DeviceInfo.Value   = APIResult.Content;
@@ -242,7 +242,7 @@ namespace belberex.Logic.Miele
             }
 
             //If statuscode is 402, log it.
-            else if (APIResult != null && APIResult.StatusCode.Value == 402)
+            else if (APIResult != null && APIResult.StatusCode == 402)
             {
                 this.AppendLog(StringTable.GetString449 (), StringTable.GetString449 ());
                 return null;;
@@ -252,9 +252,26 @@ namespace belberex.Logic.Miele
 
             // The status code is logged only in debug mode and only when a response with a
             // positive status exists.
-            if (this.Debug.Value && APIResult != null && APIResult.StatusCode.Value > 0) this.AppendLog(StringTable.GetString453 () + APIResult.StatusCode.Value.ToString() + StringTable.GetString0 (), StringTable.GetString25 ());
+            if (this.Debug.Value && APIResult != null && APIResult.StatusCode > 0) this.AppendLog(StringTable.GetString453 () + APIResult.StatusCode.ToString() + StringTable.GetString0 (), StringTable.GetString25 ());
             return null;
 
+        }
+
+        /// <summary>
+        /// <para>Method: FillInMachineInfo</para>
+        /// <para>Fills IdentInfo from the ident part of the device information.</para>
+        /// </summary>
+        private void FillInMachineInfo()
+        {
+            try
+            {
+                JToken Ident = JObject.Parse(this.DeviceInfo.Value)["ident"];
+                if (Ident != null) this.IdentInfo.Value = Ident.ToString(Formatting.None);
+            }
+            catch (Exception exJSON)
+            {
+                this.AppendLog(exJSON.ToString(), StringTable.GetString464 ());
+            }
         }
 
         /// <summary>
@@ -271,7 +288,7 @@ namespace belberex.Logic.Miele
             APIResult   = await this.SendFormWithHeadersAsync(StringTable.GetString447 () + name + StringTable.GetString489 (), null).ConfigureAwait(false);
 
             //Check the result.
-            if (APIResult != null && APIResult.StatusCode.Value == 200 && !string.IsNullOrEmpty(APIResult.Content))
+            if (APIResult != null && APIResult.StatusCode == 200 && !string.IsNullOrEmpty(APIResult.Content))
             {
                 //Machine responds with JSON
                 ErrorInfo objJsonClass = null;
@@ -324,7 +341,7 @@ namespace belberex.Logic.Miele
             }
 
             //If statuscode is 401/402/403, log it.
-            if (APIResult != null && (APIResult.StatusCode.Value == 401 || APIResult.StatusCode.Value == 402 || APIResult.StatusCode.Value == 403))
+            if (APIResult != null && (APIResult.StatusCode == 401 || APIResult.StatusCode == 402 || APIResult.StatusCode == 403))
             {
                 this.AppendLog(StringTable.GetString449 (), StringTable.GetString449 ());
                 return null;;
@@ -342,7 +359,7 @@ namespace belberex.Logic.Miele
         /// <para>Sets and stores the filling level.</para> 
         /// </summary>
         /// <returns></returns>
-        private async Task<string> GetFillingLevels(string identifier)
+        private async Task<string> LoadAsync(string identifier)
         {
 
             ApiResponse APIResult       = null;
@@ -367,7 +384,7 @@ namespace belberex.Logic.Miele
 
 
             //Check the result.
-            if (APIResult != null && APIResult.StatusCode.Value == 200 && APIResult != null && !string.IsNullOrEmpty(APIResult.Content))
+            if (APIResult != null && APIResult.StatusCode == 200 && APIResult != null && !string.IsNullOrEmpty(APIResult.Content))
             {
 
                 this.FillingLevels.Value    = APIResult.Content;
@@ -376,7 +393,7 @@ namespace belberex.Logic.Miele
             }
 
             //If statuscode is 401/402/403, log it.
-            if (APIResult != null && (APIResult.StatusCode.Value == 401 || APIResult.StatusCode.Value == 402 || APIResult.StatusCode.Value == 403))
+            if (APIResult != null && (APIResult.StatusCode == 401 || APIResult.StatusCode == 402 || APIResult.StatusCode == 403))
             {
                 this.AppendLog(StringTable.GetString449 (), StringTable.GetString449 ());
                 return null;;
@@ -385,7 +402,7 @@ namespace belberex.Logic.Miele
 
             // The log text includes the address, status and body; when there is no response, fixed
             // placeholder strings stand in for the status and body.
-            this.AppendLog(StringTable.GetString492 () + DeviceFillingAddress + StringTable.GetString494 () + (APIResult != null ? APIResult.StatusCode.Value.ToString () : StringTable.GetString493 ()) + StringTable.GetString495 () + (APIResult != null ? APIResult.Content : StringTable.GetString484 ()) + StringTable.GetString414 (), StringTable.GetString492 () + DeviceFillingAddress + StringTable.GetString494 () + (APIResult != null ? APIResult.StatusCode.Value.ToString() : StringTable.GetString493 ()) + StringTable.GetString495 () + (APIResult != null ? APIResult.Content : StringTable.GetString484 ()) + StringTable.GetString414 ());
+            this.AppendLog(StringTable.GetString492 () + DeviceFillingAddress + StringTable.GetString494 () + (APIResult != null ? APIResult.StatusCode.ToString () : StringTable.GetString493 ()) + StringTable.GetString495 () + (APIResult != null ? APIResult.Content : StringTable.GetString484 ()) + StringTable.GetString414 (), StringTable.GetString492 () + DeviceFillingAddress + StringTable.GetString494 () + (APIResult != null ? APIResult.StatusCode.ToString() : StringTable.GetString493 ()) + StringTable.GetString495 () + (APIResult != null ? APIResult.Content : StringTable.GetString484 ()) + StringTable.GetString414 ());
             return null;;
 
         }
@@ -408,7 +425,7 @@ namespace belberex.Logic.Miele
             var APIResult   = await this.SendFormWithHeadersAsync(StringTable.GetString447 () + identifier + StringTable.GetString496 (), HeaderPairs).ConfigureAwait(false);
 
             //Check the result.
-            if (APIResult != null && APIResult.StatusCode.Value == 200 && !string.IsNullOrEmpty(APIResult.Content))
+            if (APIResult != null && APIResult.StatusCode == 200 && !string.IsNullOrEmpty(APIResult.Content))
             {
                 // The raw JSON body is stored unparsed, so consumers of IdentInfo must handle the
                 // API's format themselves.
@@ -417,7 +434,7 @@ namespace belberex.Logic.Miele
             }
 
             //If statuscode is 402, log it.
-            if (APIResult != null && APIResult.StatusCode.Value == 402)
+            if (APIResult != null && APIResult.StatusCode == 402)
             {
                 this.AppendLog(StringTable.GetString449 (), StringTable.GetString449 ());
                 return null;;
@@ -425,7 +442,7 @@ namespace belberex.Logic.Miele
 
             //This operation failed.
             this.AppendLog(StringTable.GetString450 () + identifier + StringTable.GetString496 (), StringTable.GetString450 () + identifier + StringTable.GetString496 ());
-            if (this.Debug.Value && APIResult != null && APIResult.StatusCode.Value > 0) this.AppendLog(StringTable.GetString453 () + APIResult.StatusCode.Value.ToString() + StringTable.GetString0 (), StringTable.GetString25 ());
+            if (this.Debug.Value && APIResult != null && APIResult.StatusCode > 0) this.AppendLog(StringTable.GetString453 () + APIResult.StatusCode.ToString() + StringTable.GetString0 (), StringTable.GetString25 ());
             return null;;
 
         }
@@ -448,7 +465,7 @@ namespace belberex.Logic.Miele
             var APIResult   = await this.SendFormWithHeadersAsync(StringTable.GetString447 () + identifier + StringTable.GetString497 (), HeaderPairs).ConfigureAwait(false);
 
             //Check the result.
-            if (APIResult != null && APIResult.StatusCode.Value == 200 && !string.IsNullOrEmpty(APIResult.Content))
+            if (APIResult != null && APIResult.StatusCode == 200 && !string.IsNullOrEmpty(APIResult.Content))
             {
                 // As with the other readers, the raw content is stored only when non-empty, so an
                 // empty 200 response leaves the previous AvailablePrograms value in place and is
@@ -458,7 +475,7 @@ namespace belberex.Logic.Miele
             }
 
             //If statuscode is 401/402/403, log it.
-            if (APIResult != null && (APIResult.StatusCode.Value == 401 || APIResult.StatusCode.Value == 402 || APIResult.StatusCode.Value == 403))
+            if (APIResult != null && (APIResult.StatusCode == 401 || APIResult.StatusCode == 402 || APIResult.StatusCode == 403))
             {
                 this.AppendLog(StringTable.GetString449 (), StringTable.GetString449 ());
                 return null;;

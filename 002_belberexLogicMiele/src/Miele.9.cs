@@ -27,7 +27,7 @@ namespace belberex.Logic.Miele
                 new KeyValuePair<string, string>(StringTable.GetString58(), CurrentLang)
             };
             response = (await SendFormWithHeadersAsync(StringTable.GetString447() + identifier + StringTable.GetString498(), form).ConfigureAwait(false));
-            if (response != null && response.StatusCode.Value == 200 && !string.IsNullOrEmpty(response.Content))
+            if (response != null && response.StatusCode == 200 && !string.IsNullOrEmpty(response.Content))
             {
                 ApplianceState state = null;
                 try
@@ -365,7 +365,7 @@ namespace belberex.Logic.Miele
                 this.E();
                 return StateInfo.Value;
             }
-            else if ((response != null) && ((response.StatusCode.Value == 401) || (response.StatusCode.Value == 402) || (response.StatusCode.Value == 403)))
+            else if ((response != null) && ((response.StatusCode == 401) || (response.StatusCode == 402) || (response.StatusCode == 403)))
             {
                 AppendLog(StringTable.GetString449(), StringTable.GetString449());
             }
@@ -374,17 +374,28 @@ namespace belberex.Logic.Miele
                 this.AppendLog(StringTable.GetString450() + identifier + StringTable.GetString498(), StringTable.GetString450() + identifier + StringTable.GetString498());
                 // Status code 0 is what a failed request produces, so the status detail is logged
                 // only for a real HTTP reply and only in debug mode.
-                if ((this.Debug.Value == true) && (response != null) && (response.StatusCode.Value > 0))
-                    this.AppendLog(StringTable.GetString453() + response.StatusCode.Value + StringTable.GetString0(), StringTable.GetString25());
+                if ((this.Debug.Value == true) && (response != null) && (response.StatusCode > 0))
+                    this.AppendLog(StringTable.GetString453() + response.StatusCode + StringTable.GetString0(), StringTable.GetString25());
             }
             return null;
+        }
+
+        /// <summary>
+        /// Records when the appliance state was last read.
+        /// </summary>
+        private void E()
+        {
+            lock (sessionLock)
+            {
+                Shared.lastUpdated = DateTime.UtcNow;
+            }
         }
 
         /// <summary>
         /// Never throws: any failure ends in a response with status 0 and empty headers and
         /// content, which callers treat as a non-200 failure.
         /// </summary>
-        private async Task<ApiResponse> RequestWithFallbackAsync(string url, string method, string body)
+        private async Task<ApiResponse> RequestAsync(string url, string method, string body)
         {
             ApiResponse response = null;
             ConfigureServicePoint();
@@ -468,11 +479,11 @@ namespace belberex.Logic.Miele
             response = (await RequestTokenAsync(StringTable.GetString447() + identifier + StringTable.GetString448(), body).ConfigureAwait(false));
             // A 400 reply still stores the colour, so the output can show a colour the service did
             // not accept.
-            if ((response != null) && ((response.StatusCode.Value == 200) || (response.StatusCode.Value == 204) || (response.StatusCode.Value == 400)))
+            if ((response != null) && ((response.StatusCode == 200) || (response.StatusCode == 204) || (response.StatusCode == 400)))
             {
                 Color.Value = color;
             }
-            else if ((response != null) && (response.StatusCode.Value == 402))
+            else if ((response != null) && (response.StatusCode == 402))
             {
                 AppendLog(StringTable.GetString449(), StringTable.GetString449());
             }
@@ -492,10 +503,10 @@ namespace belberex.Logic.Miele
             ApiResponse response = null;
             string body = StringTable.GetString512() + value + StringTable.GetString510();
             response = (await RequestTokenAsync(StringTable.GetString447() + identifier + StringTable.GetString448(), body).ConfigureAwait(false));
-            if ((response != null) && ((response.StatusCode.Value == 200) || (response.StatusCode.Value == 204)))
+            if ((response != null) && ((response.StatusCode == 200) || (response.StatusCode == 204)))
             {
             }
-            else if ((response != null) && ((response.StatusCode.Value == 401) || (response.StatusCode.Value == 402) || (response.StatusCode.Value == 403)))
+            else if ((response != null) && ((response.StatusCode == 401) || (response.StatusCode == 402) || (response.StatusCode == 403)))
             {
                 AppendLog(StringTable.GetString449(), StringTable.GetString449());
             }
@@ -515,10 +526,10 @@ namespace belberex.Logic.Miele
         {
             ApiResponse response = null;
             response = (await RequestTokenAsync(StringTable.GetString447() + identifier + StringTable.GetString448(), payload).ConfigureAwait(false));
-            if ((response != null) && ((response.StatusCode.Value == 200) || (response.StatusCode.Value == 204)))
+            if ((response != null) && ((response.StatusCode == 200) || (response.StatusCode == 204)))
             {
             }
-            else if ((response != null) && ((response.StatusCode.Value == 401) || (response.StatusCode.Value == 402) || (response.StatusCode.Value == 403)))
+            else if ((response != null) && ((response.StatusCode == 401) || (response.StatusCode == 402) || (response.StatusCode == 403)))
             {
                 AppendLog(StringTable.GetString449(), StringTable.GetString449());
             }
