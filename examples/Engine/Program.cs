@@ -3,25 +3,18 @@
 // every port, waits for the node's request to end and prints every port.
 // Usage: dotnet run --project examples/Engine -- <node type name> [Port=value ...]
 // The node's curl must reach the appliance cloud stand-in: set CURL_HOME as the stand-in prints.
-// Without CURL_HOME this program starts the stand-in in its own process, with its defaults.
+// An enum input may be given by its position in the port's choices: Language=#1.
 using System.Diagnostics;
 using System.Globalization;
 using System.Reflection;
 using LogicModule.Nodes;
 using LogicModule.Nodes.Helpers;
+using LogicModule.ObjectModel.TypeSystem;
 
 if (args.Length == 0)
 {
     Console.Error.WriteLine("Usage: Engine <node type name> [Port=value ...]");
     return 2;
-}
-
-ApplianceCloud.CloudServer cloud = null;
-if (Environment.GetEnvironmentVariable("CURL_HOME") == null)
-{
-    cloud = ApplianceCloud.CloudServer.Start();
-    Environment.SetEnvironmentVariable("CURL_HOME", cloud.CurlHome);
-    Console.WriteLine("CURL_HOME is not set: started the appliance cloud stand-in in this process.");
 }
 
 var type = Assembly.Load("belberex.Logic").GetType(args[0], true);
@@ -31,7 +24,9 @@ foreach (var pair in args.Skip(1).Select(a => a.Split('=', 2)).OrderBy(p => p[0]
 {
     var port = type.GetProperty(pair[0])?.GetValue(node) ?? throw new ArgumentException("No port " + pair[0]);
     var value = port.GetType().GetProperty("Value");
-    value.SetValue(port, Convert.ChangeType(pair.Length > 1 ? pair[1] : "", value.PropertyType, CultureInfo.InvariantCulture));
+    string text = pair.Length > 1 ? pair[1] : "";
+    if (port is EnumValueObject choices && text.StartsWith("#")) text = choices.Values[int.Parse(text.Substring(1))];
+    value.SetValue(port, Convert.ChangeType(text, value.PropertyType, CultureInfo.InvariantCulture));
 }
 
 node.Startup();
@@ -51,7 +46,6 @@ for (int calm = 0; calm < 5 && clock.Elapsed < TimeSpan.FromSeconds(30); Thread.
 }
 
 foreach (var port in Ports()) Console.WriteLine($"{port.Key} = {Show(port.Value)}");
-cloud?.Dispose();
 return 0;
 
 IEnumerable<KeyValuePair<string, object>> Ports() => type.GetProperties()

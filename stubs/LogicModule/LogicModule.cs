@@ -93,7 +93,13 @@ namespace LogicModule.ObjectModel.TypeSystem
 
     public class EnumValueObject : ValueObject<string>
     {
-        public EnumValueObject(string name, string[] values, string value) : base(name, value, value != null) { }
+        public EnumValueObject(string name, string[] values, string value) : base(name, value, value != null)
+        {
+            Values = values;
+        }
+
+        /// <summary>The choices the engine offers for this port.</summary>
+        public string[] Values { get; }
     }
 
     public class NumericValueObject<T> : ValueObject<T> where T : struct

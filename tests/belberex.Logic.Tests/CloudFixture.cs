@@ -5,6 +5,7 @@ using System.Linq;
 using System.Threading;
 using ApplianceCloud;
 using LogicModule.ObjectModel.TypeSystem;
+using UpdateServer;
 using Xunit;
 
 namespace belberex.Logic.Tests
@@ -13,10 +14,13 @@ namespace belberex.Logic.Tests
     public sealed class CloudFixture : IDisposable
     {
         public CloudServer Cloud { get; } = CloudServer.Start();
+        /// <summary>Node 002's update check posts to its update server; the process's web proxy points it here.</summary>
+        public UpdateProxy Updates { get; } = UpdateProxy.Start("9.9.9");
 
         public CloudFixture()
         {
             Environment.SetEnvironmentVariable("CURL_HOME", Cloud.CurlHome);
+            Updates.UseForWebRequests();
         }
 
         public int Count(string method, string path) => Cloud.Requests.Count(r => r.Method == method && r.Path == path);
@@ -35,7 +39,11 @@ namespace belberex.Logic.Tests
             }
         }
 
-        public void Dispose() => Cloud.Dispose();
+        public void Dispose()
+        {
+            Updates.Dispose();
+            Cloud.Dispose();
+        }
     }
 
     [CollectionDefinition("cloud")]

@@ -30,9 +30,9 @@ namespace belberex.Logic.Tests
         }
 
         [Fact]
-        public void ClearResetsOutputs()
+        public void ClearResetsTheOutputsThatTheDeviceTypeHas()
         {
-            var node = CreateNode();
+            var node = CreateNode("Washing_Machine");
             node.Error.Value = true;
             node.ErrorText.Value = "old";
             node.Power.Value = true;
