@@ -38,8 +38,7 @@ namespace ApplianceCloud
     public sealed class CloudServer : IDisposable
     {
         private readonly WebApplication app;
-        private readonly X509Certificate2 ca;
-        private readonly ConcurrentDictionary<string, X509Certificate2> leaves = new();
+        private readonly Stubs.LocalCa ca = new("Appliance cloud stand-in CA");
         private readonly ConcurrentDictionary<string, bool> codes = new();
         private readonly ConcurrentDictionary<string, DateTime> tokens = new();
         private readonly List<LoggedRequest> requests = new();
@@ -59,12 +58,11 @@ namespace ApplianceCloud
             if (options.Port != 0 && (options.Port < 1024 || options.Port > 65535))
                 throw new ArgumentOutOfRangeException(nameof(options), "Port must be 0 or 1024..65535");
             Options = options;
-            ca = MakeCa();
 
             var builder = WebApplication.CreateSlimBuilder();
             builder.Logging.ClearProviders();
             builder.WebHost.UseKestrel(k => k.Listen(IPAddress.Loopback, options.Port, l =>
-                l.UseHttps(new HttpsConnectionAdapterOptions { ServerCertificateSelector = (_, name) => Leaf(name) })));
+                l.UseHttps(new HttpsConnectionAdapterOptions { ServerCertificateSelector = (_, name) => ca.Leaf(name ?? "127.0.0.1") })));
             app = builder.Build();
             app.Run(async ctx =>
             {
@@ -80,7 +78,7 @@ namespace ApplianceCloud
             CurlHome = options.CurlHome ?? Directory.CreateTempSubdirectory("appliance-cloud-").FullName;
             Directory.CreateDirectory(CurlHome);
             var caFile = Path.Combine(CurlHome, "ca.pem");
-            File.WriteAllText(caFile, ca.ExportCertificatePem() + "\n");
+            File.WriteAllText(caFile, ca.Certificate.ExportCertificatePem() + "\n");
             // An empty host and port match every host; noproxy keeps curl off any proxy.
             File.WriteAllText(Path.Combine(CurlHome, ".curlrc"),
                 $"connect-to = \"::127.0.0.1:{Port}\"\ncacert = \"{caFile}\"\nnoproxy = \"*\"\n");
@@ -185,33 +183,5 @@ namespace ApplianceCloud
         }
 
         private static string NewSecret() => Convert.ToHexString(RandomNumberGenerator.GetBytes(16));
-
-        private static X509Certificate2 MakeCa()
-        {
-            var key = ECDsa.Create(ECCurve.NamedCurves.nistP256);
-            var req = new CertificateRequest("CN=Appliance cloud stand-in CA", key, HashAlgorithmName.SHA256);
-            req.CertificateExtensions.Add(new X509BasicConstraintsExtension(true, false, 0, true));
-            req.CertificateExtensions.Add(new X509KeyUsageExtension(X509KeyUsageFlags.KeyCertSign | X509KeyUsageFlags.CrlSign, true));
-            req.CertificateExtensions.Add(new X509SubjectKeyIdentifierExtension(req.PublicKey, false));
-            return req.CreateSelfSigned(DateTimeOffset.UtcNow.AddDays(-1), DateTimeOffset.UtcNow.AddYears(1));
-        }
-
-        /// <summary>A certificate from the CA for the name the client sent (SNI), made once per name.</summary>
-        private X509Certificate2 Leaf(string name) => leaves.GetOrAdd((name ?? "127.0.0.1").ToLowerInvariant(), n =>
-        {
-            var key = ECDsa.Create(ECCurve.NamedCurves.nistP256);
-            var req = new CertificateRequest("CN=" + n, key, HashAlgorithmName.SHA256);
-            var san = new SubjectAlternativeNameBuilder();
-            if (IPAddress.TryParse(n, out var ip)) san.AddIpAddress(ip); else san.AddDnsName(n);
-            req.CertificateExtensions.Add(san.Build());
-            req.CertificateExtensions.Add(new X509BasicConstraintsExtension(false, false, 0, false));
-            req.CertificateExtensions.Add(new X509KeyUsageExtension(X509KeyUsageFlags.DigitalSignature, true));
-            req.CertificateExtensions.Add(new X509EnhancedKeyUsageExtension(new OidCollection { new Oid("1.3.6.1.5.5.7.3.1") }, false));
-            req.CertificateExtensions.Add(X509AuthorityKeyIdentifierExtension.CreateFromCertificate(ca, true, false));
-            var serial = RandomNumberGenerator.GetBytes(8);
-            serial[0] &= 0x7f;
-            using var cert = req.Create(ca, DateTimeOffset.UtcNow.AddDays(-1), DateTimeOffset.UtcNow.AddDays(30), serial);
-            return cert.CopyWithPrivateKey(key);
-        });
     }
 }

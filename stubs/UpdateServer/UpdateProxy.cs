@@ -22,7 +22,6 @@ namespace UpdateServer
         private readonly TcpListener listener;
         private readonly CancellationTokenSource stop = new();
         private readonly ConcurrentDictionary<TcpClient, byte> open = new();
-        private readonly ConcurrentDictionary<string, X509Certificate2> leaves = new(StringComparer.OrdinalIgnoreCase);
         private readonly List<JsonElement> payloads = new();
         private readonly List<string> log = new();
         private readonly string folder;
@@ -55,15 +54,14 @@ namespace UpdateServer
             ["SSL_CERT_FILE"] = CaPemPath,
         };
 
-        private readonly X509Certificate2 caWithKey;
+        private readonly Stubs.LocalCa ca = new("UpdateServer stand-in CA");
 
         public static UpdateProxy Start(string latestVersion, int port = 0) => new UpdateProxy(latestVersion, port);
 
         private UpdateProxy(string latestVersion, int port)
         {
             LatestVersion = latestVersion ?? throw new ArgumentNullException(nameof(latestVersion));
-            caWithKey = MakeCa();
-            CaCertificate = X509CertificateLoader.LoadCertificate(caWithKey.RawData);
+            CaCertificate = X509CertificateLoader.LoadCertificate(ca.Certificate.RawData);
             listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
             Port = ((IPEndPoint)listener.LocalEndpoint).Port;
@@ -106,25 +104,6 @@ namespace UpdateServer
             undo.Add(() => { WebRequest.DefaultWebProxy = proxy; ServicePointManager.ServerCertificateValidationCallback = check; });
         }
 
-        /// <summary>
-        /// Adds this CA to the user's Root store (~/.dotnet/corefx/...), trusted by every .NET
-        /// process of this user, whatever certificate check they set. Dispose removes it.
-        /// </summary>
-        public void TrustInUserStore()
-        {
-            using (var store = new X509Store(StoreName.Root, StoreLocation.CurrentUser))
-            {
-                store.Open(OpenFlags.ReadWrite);
-                store.Add(CaCertificate);
-            }
-            undo.Add(() =>
-            {
-                using var store = new X509Store(StoreName.Root, StoreLocation.CurrentUser);
-                store.Open(OpenFlags.ReadWrite);
-                store.Remove(CaCertificate);
-            });
-        }
-
         public void Dispose()
         {
             foreach (var action in undo)
@@ -164,7 +143,7 @@ namespace UpdateServer
                     stream = tls;
                     var options = new SslServerAuthenticationOptions
                     {
-                        ServerCertificateSelectionCallback = (_, sni) => Leaf(string.IsNullOrEmpty(sni) ? host : sni),
+                        ServerCertificateSelectionCallback = (_, sni) => ca.Leaf(string.IsNullOrEmpty(sni) ? host : sni),
                     };
                     try { await tls.AuthenticateAsServerAsync(options, stop.Token); }
                     catch (Exception) { Record("TLS", "tunnel", 0); throw; }
@@ -267,41 +246,6 @@ namespace UpdateServer
             lock (log)
                 log.Add(line);
             Logged?.Invoke(line);
-        }
-
-        private X509Certificate2 Leaf(string host) => leaves.GetOrAdd(host ?? "localhost", MakeLeaf);
-
-        private X509Certificate2 MakeLeaf(string host)
-        {
-            var key = ECDsa.Create(ECCurve.NamedCurves.nistP256);
-            var name = new X500DistinguishedNameBuilder();
-            name.AddCommonName(host);
-            var request = new CertificateRequest(name.Build(), key, HashAlgorithmName.SHA256);
-            var san = new SubjectAlternativeNameBuilder();
-            if (IPAddress.TryParse(host, out var ip))
-                san.AddIpAddress(ip);
-            else
-                san.AddDnsName(host);
-            request.CertificateExtensions.Add(san.Build());
-            request.CertificateExtensions.Add(new X509BasicConstraintsExtension(false, false, 0, true));
-            request.CertificateExtensions.Add(new X509KeyUsageExtension(X509KeyUsageFlags.DigitalSignature, true));
-            request.CertificateExtensions.Add(new X509EnhancedKeyUsageExtension(new OidCollection { new Oid("1.3.6.1.5.5.7.3.1") }, false));
-            request.CertificateExtensions.Add(new X509SubjectKeyIdentifierExtension(request.PublicKey, false));
-            request.CertificateExtensions.Add(X509AuthorityKeyIdentifierExtension.CreateFromCertificate(caWithKey, true, false));
-            byte[] serial = RandomNumberGenerator.GetBytes(16);
-            serial[0] &= 0x7f;
-            using var cert = request.Create(caWithKey, DateTimeOffset.UtcNow.AddDays(-1), DateTimeOffset.UtcNow.AddDays(30), serial);
-            return cert.CopyWithPrivateKey(key);
-        }
-
-        private static X509Certificate2 MakeCa()
-        {
-            var key = ECDsa.Create(ECCurve.NamedCurves.nistP256);
-            var request = new CertificateRequest("CN=UpdateServer stand-in CA", key, HashAlgorithmName.SHA256);
-            request.CertificateExtensions.Add(new X509BasicConstraintsExtension(true, true, 0, true));
-            request.CertificateExtensions.Add(new X509KeyUsageExtension(X509KeyUsageFlags.KeyCertSign | X509KeyUsageFlags.CrlSign, true));
-            request.CertificateExtensions.Add(new X509SubjectKeyIdentifierExtension(request.PublicKey, false));
-            return request.CreateSelfSigned(DateTimeOffset.UtcNow.AddDays(-1), DateTimeOffset.UtcNow.AddYears(1));
         }
 
         private static string HostOf(string authority)
