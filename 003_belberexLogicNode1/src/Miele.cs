@@ -1561,10 +1561,10 @@ namespace belberex.Logic.Node1
             } 
             else if (ClientID.HasValue && ClientSecret.HasValue && Username.HasValue && Password.HasValue && Language.HasValue)
             {
-                // Lang is the first two characters of the selected country display name, not of
-                // its culture key. For example, "Deutschland" gives "De" and "France" gives "Fr".
-                // It is sent as the language query parameter on every GET.
-                Lang = Language.Value.Substring(0, 2);
+                // Lang is the language part of the selected country's culture key. For example,
+                // "Deutschland" gives "de" and "Great Britain" gives "en". It is sent as the
+                // language query parameter on every GET.
+                Lang = Countries.Find(kvp => kvp.Value == Language.Value).Key.Split('-')[0];
                 ExecuteNow();
             }
         }
@@ -1878,7 +1878,7 @@ namespace belberex.Logic.Node1
                 querystring_extracted = querystring_extracted + "&" + keyvaluepair.Key + "=" +  keyvaluepair.Value;
             });
 
-            // Example: [("language","De")] becomes "?language=De". An empty list appends nothing
+            // Example: [("language","de")] becomes "?language=de". An empty list appends nothing
             // to the URL.
             if (querystring_extracted.Length > 1) { querystring_extracted = "?" + querystring_extracted.Substring(1); }
             try

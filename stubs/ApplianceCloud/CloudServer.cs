@@ -33,7 +33,7 @@ namespace ApplianceCloud
         public string CurlHome { get; set; }
     }
 
-    public record LoggedRequest(string Method, string Path, int Status);
+    public record LoggedRequest(string Method, string Path, int Status, string Query);
 
     public sealed class CloudServer : IDisposable
     {
@@ -67,9 +67,9 @@ namespace ApplianceCloud
             app.Run(async ctx =>
             {
                 await Handle(ctx);
-                var entry = new LoggedRequest(ctx.Request.Method, ctx.Request.Path.Value, ctx.Response.StatusCode);
+                var entry = new LoggedRequest(ctx.Request.Method, ctx.Request.Path.Value, ctx.Response.StatusCode, ctx.Request.QueryString.Value);
                 lock (requests) requests.Add(entry);
-                Console.WriteLine($"{entry.Method} {entry.Path} {entry.Status}");
+                Console.WriteLine($"{entry.Method} {entry.Path}{entry.Query} {entry.Status}");
             });
             app.StartAsync().GetAwaiter().GetResult();
             Port = new Uri(app.Services.GetRequiredService<IServer>().Features.Get<IServerAddressesFeature>().Addresses.First()).Port;

@@ -142,10 +142,12 @@ namespace belberex.Logic.Tests
         [Fact]
         public void GetIdentGivesTheIdent()
         {
+            node.Language.Value = "Great Britain";
             var device = Run(Fridge, () => node.GetIdent.Value = true);
 
             Assert.True(Engine.Eventually(() => node.IdentInfo.Value.Contains(device.TypeName)));
             Assert.Contains(Fridge, node.IdentInfo.Value);
+            Assert.Contains(fixture.Cloud.Requests, r => r.Path.EndsWith(Fridge + "/ident") && r.Query == "?language=en");
         }
 
         [Fact]
