@@ -35,7 +35,7 @@ namespace belberex.Logic.Miele
                 //All OK
                 return null;
             }
-            else if (response != null && response.StatusCode == 402)
+            else if (response != null && (response.StatusCode == 401 || response.StatusCode == 402 || response.StatusCode == 403))
             {
                 //Unauthorized
                 AppendLog(StringTable.GetString449(), StringTable.GetString449());
@@ -224,7 +224,7 @@ namespace belberex.Logic.Miele
             {
                 return null;
             }
-            else if (response != null && response.StatusCode == 402)
+            else if (response != null && (response.StatusCode == 401 || response.StatusCode == 402 || response.StatusCode == 403))
             {
                 //Unauthorized
                 AppendLog(StringTable.GetString449(), StringTable.GetString449());
@@ -245,9 +245,15 @@ namespace belberex.Logic.Miele
         /// <param name="sTemperature">Value with name of temperature</param>
         private async Task<string> Temperature(string sDevice, string sTemperature)
         {
-            // Unlike SpinSpeed, there is no not-found check here: an unmatched name yields key 0
-            // and the request is still sent with 0 as the temperature value.
-            int temperatureValue = optionNames.Where(x => x.Value.Equals(sTemperature)).FirstOrDefault().Key;
+            // As in SpinSpeed, an unmatched name yields the default pair: it is logged and nothing
+            // is sent.
+            KeyValuePair<int, string> temperatureEntry = optionNames.Where(x => x.Value.Equals(sTemperature)).FirstOrDefault();
+            if (temperatureEntry.Equals(default(KeyValuePair<int, string>)))
+            {
+                AppendLog(StringTable.GetString515() + sTemperature + StringTable.GetString516() + sDevice + StringTable.GetString0(), StringTable.GetString517());
+                return null;
+            }
+            int temperatureValue = temperatureEntry.Key;
 
             ApiResponse response = null;
             string parameters = StringTable.GetString522() + temperatureValue.ToString() + StringTable.GetString519();

@@ -267,9 +267,9 @@ namespace belberex.Logic.Miele
                 else if (DeviceType.Value == StringTable.GetString114())
                 {
                     processActionValues = null;
-                    // Only entries with keys below 5 are kept. With keys 0 to 9, for example, the
-                    // list holds the values for keys 0 through 4.
-                    processActionValues = optionNames.Where(e => e.Key < 5).Select(e => e.Value).ToArray();
+                    // Only the options with keys 6 and 7 are kept, so the default optionNames[6]
+                    // below is one of them.
+                    processActionValues = optionNames.Where(e => e.Key > 5).Select(e => e.Value).ToArray();
 
                     SetProcessAction = typeService.CreateEnum(StringTable.GetString296(), StringTable.GetString296(), processActionValues, optionNames[6]);
 

@@ -376,7 +376,7 @@ namespace belberex.Logic.Miele
                     function = DeviceCommand.ValueNineteen;
                 else if (SetStartTime != null && SetStartTime.WasSet && !string.IsNullOrEmpty(SetStartTime.Value) && Device != null && !string.IsNullOrEmpty(Device.Value) && SetStartTime.Value.Length > 2)
                     function = DeviceCommand.ValueTwenty;
-                else if (GetFailureDetails != null && GetFailureDetails.WasSet && Device != null && !string.IsNullOrEmpty(Device.Value))
+                else if (GetFailureDetails != null && GetFailureDetails.WasSet && GetFailureDetails.Value && Device != null && !string.IsNullOrEmpty(Device.Value))
                     function = DeviceCommand.SetProgramID;
                 else if (GetFillingLevels != null && GetFillingLevels.WasSet && GetFillingLevels.Value)
                     function = DeviceCommand.ValueTwentyTwo;

@@ -483,7 +483,7 @@ namespace belberex.Logic.Miele
             {
                 Color.Value = color;
             }
-            else if ((response != null) && (response.StatusCode == 402))
+            else if ((response != null) && ((response.StatusCode == 401) || (response.StatusCode == 402) || (response.StatusCode == 403)))
             {
                 AppendLog(StringTable.GetString449(), StringTable.GetString449());
             }

@@ -870,7 +870,7 @@ namespace belberex.Logic.Miele
 
     /// <summary>
     /// Resolves the language code in a fixed order: the context's language wins if it is set and
-    /// non-empty, then the first two characters of the Language enum value, and otherwise "en".
+    /// non-empty, then the first two characters of the selected language's key, and otherwise "en".
     /// This property never returns null or an empty string.
     /// </summary>
     private string CurrentLang
@@ -885,10 +885,12 @@ namespace belberex.Logic.Miele
         // Each check guards the next one, so a missing, unset or null Language falls through to
         // the default instead of throwing.
         if (Language != null && Language.HasValue && Language.Value != null) {
-          // A value shorter than two characters would make Substring throw, so such values fall
-          // through to "en". A five-character value such as "ab-CD" yields "ab".
-          if (Language.Value.Length >= 2) {
-            return Language.Value.Substring(0, 2);
+          // The enum shows the display value; its key, as GetAuthCode sends it, holds the code.
+          // A key shorter than two characters would make Substring throw, so such keys fall
+          // through to "en". A five-character key such as "ab-CD" yields "ab".
+          string languageKey = languageOptions.Find(MatchesLanguage).Key ?? String.Empty;
+          if (languageKey.Length >= 2) {
+            return languageKey.Substring(0, 2);
           }
         }
         return "en";
